@@ -1,0 +1,85 @@
+using UnityEngine;
+
+
+
+
+
+
+
+
+public class KO_bar  : MonoBehaviour{
+
+	
+
+
+
+
+
+public RectTransform rect;
+
+
+
+public float barScale;
+
+
+
+public int minusvalue = 100;
+
+
+
+//minus hp
+
+
+
+// Use this for initialization
+
+
+
+public void  Start (){
+
+
+
+rect = (RectTransform)GetComponent("RectTransform");
+
+
+
+}
+
+
+
+// Update is called once per frame
+
+
+
+public void  Update (){
+
+
+
+// Player hp, for example, - 100; 
+
+
+
+minusvalue=100;
+
+
+
+// With minusvalue fixed at 100 the result is always 0; at 50 it would be -(50 × 8.8) = -440, and
+// at 0 it is -880, the full bar width.
+barScale = 0-((100 - minusvalue) *8.8f);//equals 880 of scalemax. You may change this figure
+
+
+
+rect.offsetMin = new Vector2(0, rect.offsetMin.y);
+
+
+
+// The y of offsetMax is taken from offsetMin.y, so the top edge follows the bottom offset.
+rect.offsetMax = new Vector2(barScale, rect.offsetMin.y);
+
+
+
+}
+
+
+
+}

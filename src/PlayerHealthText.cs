@@ -1,0 +1,50 @@
+using System;
+using UnityEngine;
+using UnityEngine.UI;
+
+[RequireComponent(typeof(AudioSource))]
+[Serializable]
+public class PlayerHealthText : MonoBehaviour
+	{
+
+public AudioClip deadscream;
+public Text txt ;
+public GameObject deadmsg;
+public GameObject Player;
+
+	public virtual void Start ()
+	{
+		txt = (Text)this.GetComponent("Text");  
+		deadmsg.SetActive(false);
+	}
+
+	
+	public virtual void Update ()
+	{
+		
+		txt.text =  ("HEALTH: " + HealthEnemyJS.playerHealth); 
+
+			// Health at 1 or less triggers the death sequence every frame until the scene changes.
+			if (HealthEnemyJS.playerHealth <= 1) {
+				
+					Player.transform.eulerAngles = new Vector3(0,-89.7419F,0);
+				    Player.transform.position = new Vector3 (-31.19F, 1.3F, -1.38F);
+			    	// Both an async reload and a direct load are started; the direct one wins
+			    	// unless already in roomvr2.
+			    	Application.LoadLevelAsync(Application.loadedLevelName);
+
+			if (Application.loadedLevelName != "roomvr2") {
+				Application.LoadLevel ("roomvr2");
+			}
+
+					deadmsg.SetActive(true);
+					GetComponent<AudioSource>().PlayOneShot (deadscream, 1);
+
+			
+		    }
+	}
+	
+	public virtual void Main ()
+	{
+	}
+}

@@ -1,0 +1,90 @@
+using System;
+using UnityEngine;
+using UnityEngine.UI;
+
+
+[Serializable]
+public class enemy_anim_KO : MonoBehaviour
+	{
+public Animator anim; 
+public UnityEngine.Animation animation;
+
+
+//TIMER KO
+public static int Timercount;
+public Text timerKO;  
+
+
+public int restore_timer ;
+
+	public virtual void Start ()
+		
+	{
+		anim = (Animator) this.GetComponent("Animator");
+		
+	}
+
+	
+	public virtual void Update ()
+	{
+		
+		// Counts frames, not seconds, so the reset at 20 depends on frame rate.
+		restore_timer++ ;
+		
+		//Fail and KO
+		
+		if(HealthEnemyJS.playerHealth <= 150){
+			
+			anim.SetBool("fail",true);
+			
+			Debug.Log("--------------Fall down ---------------------------");
+			
+		}
+		
+		// t is a new local set to 13 each frame, so it never reaches 0 within one call.
+		if(HealthEnemyJS.playerHealth >= 160){
+			
+			anim.SetBool("getup",true);
+			
+			float t = 13;
+			t -= Time.deltaTime;
+			
+			if (t > 0) {
+				
+				
+			} else {
+				
+				t = 0;
+				
+				Application.LoadLevelAsync(Application.loadedLevelName);
+
+				if (Application.loadedLevelName != "box3") {
+					Application.LoadLevel ("box3");
+				}
+
+				HealthEnemyJS.playerHealth = 50;
+				
+				Debug.Log("--------------rise up---------------------------");
+				
+			}			
+			
+		}
+		
+		// Every 20 frames both flags are cleared so the fall and get-up animations can fire again.
+		if (restore_timer == 20) {
+			
+			
+			
+			anim.SetBool ("getup", false);
+			anim.SetBool ("fail", false);
+			
+			
+			restore_timer = 0;
+			
+		}
+	}
+	
+	public virtual void Main ()
+	{
+	}
+}

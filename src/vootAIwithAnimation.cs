@@ -1,0 +1,60 @@
+using UnityEngine;
+
+[System.Serializable]
+[RequireComponent(typeof(AudioSource))]
+public class vootAIwithAnimation : MonoBehaviour {
+	public AudioClip vut1;
+	public AudioClip vut2;
+	public AudioClip vut3;
+	public AudioClip ralrania877;
+	public AudioClip ralrania878;
+	public  Transform target; //the player to follow
+	public float moveSpeed; //how fast must follow
+	public float distance;
+	public float movespeed1;
+	public float movespeed2;
+	public  int rotationSpeed;
+	public Transform myTransform; //current transform data 
+	public Animator anim1;
+	public Animation animation;
+
+	public vootAIwithAnimation (){
+		moveSpeed = 0.5f;
+		distance= 0.5f;
+		movespeed1 = 0.5f;
+		movespeed2 = 0.5f;
+		rotationSpeed = 1;
+	}
+	public virtual void  Awake (){
+		myTransform	 = transform;
+	}
+	public virtual void  Start (){
+		GameObject	go  =  GameObject.FindWithTag("player");
+		target = go.transform;
+	}
+	/// <summary>
+	/// The three distance checks are independent, so the ranges stack: within 7.5 units all three
+	/// branches run in the same frame.
+	/// </summary>
+	public virtual void  Update (){
+		myTransform.rotation = Quaternion.Slerp (myTransform.rotation, Quaternion.LookRotation (target.position - myTransform.position),rotationSpeed* Time.deltaTime);
+		// One-shot clips start again every frame while in range, so they overlap.
+		if(!(Vector3.Distance (transform.position, target.transform.position) >= distance)){ //if the player is closer than this distance it will follow
+			GetComponent<AudioSource>().PlayOneShot(vut1,0.3f);
+			myTransform.position += myTransform.forward * moveSpeed* Time.deltaTime;
+		}
+		if(!(Vector3.Distance (transform.position, target.transform.position) >= 8)){
+			anim1.SetBool("slothlook", true);
+			GetComponent<AudioSource>().PlayOneShot(vut2,0.5f);
+			GetComponent<AudioSource>().PlayOneShot(ralrania877, 1);
+			// Unlike the first step, this one is not scaled by Time.deltaTime, so it moves
+			// movespeed1 units every frame.
+			myTransform.position += myTransform.forward * (movespeed1);
+		}
+		if(!(Vector3.Distance (transform.position, target.transform.position) >= 7.5f)){
+			anim1.SetBool("slothjump", true);
+			GetComponent<AudioSource>().PlayOneShot(vut3,1);
+			myTransform.position += myTransform.forward * (movespeed2);
+		}
+	}
+}

@@ -1,0 +1,34 @@
+using System;
+using UnityEngine;
+using Random = UnityEngine.Random;
+
+[System.Serializable]
+public class vootSPAWNcam : MonoBehaviour {
+	public Transform target; //the player to follow
+	public float moveSpeed; //how fast must follow
+	public float rotate; 
+	public float distance;
+	public Transform myTransform; //current transform data 
+
+	public vootSPAWNcam (){
+		moveSpeed = 0.5f;
+		rotate= 0.5f;
+		distance= 0.5f;
+	}
+	public virtual void  Awake (){
+		myTransform	 = transform;
+	}
+	public virtual void  Start (){
+		GameObject	go  =  GameObject.FindWithTag("player");
+		target = go.transform;
+	}
+	/// <summary>
+	/// Copies the player's rotation and sets position to the player's position multiplied by
+	/// moveSpeed. That scales distance from the world origin and is not an offset from the player.
+	/// </summary>
+	public virtual void  Update (){
+		myTransform.rotation =  target.rotation;
+		myTransform.position = target.position * moveSpeed;
+
+	}
+}
