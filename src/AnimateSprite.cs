@@ -23,6 +23,8 @@ using UnityEngine;
 		// V is measured from the bottom, so row 0 is the top strip. With 24 x 1 tiles, frame 5
 		// gives (5/24, 0).
 		var offset = new Vector2(uIndex * size.x, 1.0f - size.y - vIndex * size.y);
+		GetComponent<Renderer>().material.SetTextureOffset("_MainTex", offset);
+		GetComponent<Renderer>().material.SetTextureScale("_MainTex", size);
 
 		}
 }

@@ -43,7 +43,7 @@ using UnityEngine.UI;
 		alphaValue2 = Random.Range(0.5f,1.5f);
 		//color of the noisegrain
 		Color cc = noisegrain.color;
-		cc.a = alphaValue;
+		cc.a = alphaValue2;
 		noisegrain.color = cc;
 		
 		//Animation controller by code

@@ -11,13 +11,15 @@ public class FireEmitter : MonoBehaviour {
 	public ParticleSystem emitter2;
 
 	/// <summary>
-	/// Changes only playOnAwake, which takes effect when the system next awakes, not immediately.
+	/// Plays the fire for four seconds, then stops it.
 	/// </summary>
 	public IEnumerator  FireEffect (){
 			GetComponent<ParticleSystem>().playOnAwake = true;
+			GetComponent<ParticleSystem>().Play();
 			GetComponent<AudioSource>().PlayOneShot(emitter1_audio, 3);
 			yield return new WaitForSeconds (4);
 			GetComponent<ParticleSystem>().playOnAwake = false;
+			GetComponent<ParticleSystem>().Stop();
 	}	
 
 }

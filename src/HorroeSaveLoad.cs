@@ -96,7 +96,7 @@ public class HorroeSaveLoad : MonoBehaviour
         }
         HorrorScore.goldCount = PlayerPrefs.GetInt("SCORE");
         jemsPointLVL01.jemsCount = PlayerPrefs.GetInt("PICKUP");
-        PlayerPrefs.GetFloat("timer_old", timecounter.old_time_2);
+        timecounter.old_time = PlayerPrefs.GetFloat("timer_old", timecounter.old_time_2);
         // The roof is switched on at every start, whatever the saved progress.
         Roof.SetActive(true);
     }

@@ -200,8 +200,7 @@ if (HealthEnemyJS.playerHealth <=59)
 
 
 
-		// The message says 30, but this branch adds 10.
-		info.text = "You got 30 health points.";
+		info.text = "You got 10 health points.";
 
 
 

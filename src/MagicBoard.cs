@@ -113,9 +113,7 @@ public void glowfromground()// взрыв
 
 
 
-		// groundhit plays the same clip as glowfromground (magic2_audio); magic3_audio is never
-		// played here.
-		GetComponent<AudioSource>().PlayOneShot(magic2_audio,3);
+		GetComponent<AudioSource>().PlayOneShot(magic3_audio,3);
 
 
 

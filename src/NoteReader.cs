@@ -112,8 +112,7 @@ public class NoteReader : MonoBehaviour
 			info.text = "Advice: Sometimes you need to move faster or even run.";
 			info.color = Color.green;
 			yield return new WaitForSeconds(2);
-					// This note plays clip 5, not clip 4.
-					GetComponent<AudioSource>().PlayOneShot(Borisvoice5, 9);
+					GetComponent<AudioSource>().PlayOneShot(Borisvoice4, 9);
 			yield return new WaitForSeconds(4);
              info.text = string.Empty;
 		}
@@ -128,7 +127,7 @@ public class NoteReader : MonoBehaviour
 			info.text = "How can you run on a pool of blood? walk slow.";
 			info.color = Color.green;
 			yield return new WaitForSeconds(2);
-					GetComponent<AudioSource>().PlayOneShot(Borisvoice6, 9);
+					GetComponent<AudioSource>().PlayOneShot(Borisvoice5, 9);
 			yield return new WaitForSeconds(3);
 			info.text = string.Empty;
 		}
@@ -143,7 +142,6 @@ public class NoteReader : MonoBehaviour
 			info.text = "Be smooth and slow";
 			info.color = Color.green;
 			yield return new WaitForSeconds(2);
-					// Notes 5 and 6 both play clip 6.
 					GetComponent<AudioSource>().PlayOneShot(Borisvoice6, 9);
 			yield return new WaitForSeconds(3);
 			info.text = string.Empty;

@@ -13,7 +13,7 @@ public class PlayerPressUP : MonoBehaviour
 	public int restore_timer;
 	
 	/// <summary>
-	/// The countdown starts at 10 seconds, and start runs only if it is called by hand.
+	/// The countdown starts at 10 seconds and runs down in Update.
 	/// </summary>
 	public  PlayerPressUP()
 	{
@@ -21,11 +21,10 @@ public class PlayerPressUP : MonoBehaviour
 	}
 	
 	 public void start () {
-		
-		 timer -= Time.deltaTime;
 	}
 	
 	 public void Update () {
+		 timer -= Time.deltaTime;
 		  // Once timer is zero or lower, player health is set to 50 on every frame.
 		  if (timer <= 0){
 			  

@@ -17,6 +17,9 @@ public Text timerKO;
 
 public int restore_timer ;
 
+// Seconds left before the get-up loads box3; counts down across frames.
+float t = 13;
+
 	public virtual void Start ()
 		
 	{
@@ -41,12 +44,10 @@ public int restore_timer ;
 			
 		}
 		
-		// t is a new local set to 13 each frame, so it never reaches 0 within one call.
 		if(HealthEnemyJS.playerHealth >= 160){
 			
 			anim.SetBool("getup",true);
 			
-			float t = 13;
 			t -= Time.deltaTime;
 			
 			if (t > 0) {
