@@ -22,6 +22,9 @@ namespace StandIn
         static readonly List<(Object obj, float at)> destroys = new List<(Object, float)>();
         static readonly Dictionary<(Type, string), MethodInfo> methods = new Dictionary<(Type, string), MethodInfo>();
 
+        static double clock;
+        const float Early = 1e-4f;
+
         public static int frame { get; private set; }
         public static string level { get; internal set; } = "room";
 
@@ -42,6 +45,7 @@ namespace StandIn
             errors.Clear();
             quits = 0;
             frame = 0;
+            clock = 0;
             level = startLevel;
             Time.time = 0;
             Time.deltaTime = 0;
@@ -54,26 +58,27 @@ namespace StandIn
         {
             frame++;
             Time.deltaTime = seconds * Time.timeScale;
-            Time.time += Time.deltaTime;
+            clock += Time.deltaTime;
+            Time.time = (float)clock;
             var scripts = Live().ToList();
             foreach (var b in scripts)
                 if (!b.started && Runs(b)) { b.started = true; Call(b, "Start", null); }
             foreach (var b in scripts) if (b.started && Runs(b)) Call(b, "Update", null);
             foreach (var c in coroutines.ToList())
-                if (coroutines.Contains(c) && c.resumeFrame < frame && c.resumeAt <= Time.time) Resume(c);
+                if (coroutines.Contains(c) && c.resumeFrame < frame && c.resumeAt <= Time.time + Early) Resume(c);
             boxes.Clear();
             foreach (var b in scripts) if (b.started && Runs(b)) Call(b, "OnGUI", null);
-            foreach (var d in destroys.Where(d => d.at <= Time.time).ToList())
+            foreach (var d in destroys.Where(d => d.at <= Time.time + Early).ToList())
             {
                 destroys.Remove(d);
                 Object.Destroy(d.obj);
             }
         }
 
-        // Runs frames of the given length until that much game time has passed.
+        // Runs that many seconds of frames of the given length.
         public static void Run(float seconds, float step = 0.02f)
         {
-            for (float end = Time.time + seconds * Time.timeScale - step / 2; Time.time < end;) Step(step);
+            for (int n = (int)Math.Round(seconds / step); n > 0; n--) Step(step);
         }
 
         static IEnumerable<MonoBehaviour> Live() =>
