@@ -81,6 +81,22 @@ namespace StandIn
             for (int n = (int)Math.Round(seconds / step); n > 0; n--) Step(step);
         }
 
+        static readonly Type[] parts = { typeof(UnityEngine.UI.Text), typeof(UnityEngine.UI.Image), typeof(UnityEngine.UI.InputField),
+            typeof(Animator), typeof(Light), typeof(ParticleSystem), typeof(ParticleEmitter) };
+
+        // Wires a script's empty public fields as the Inspector would in a scene: a new object (with a
+        // particle system) for each GameObject, a clip named after the field for each AudioClip, and a
+        // new object's component for each other part.
+        public static T Wire<T>(T script) where T : Component
+        {
+            foreach (var f in script.GetType().GetFields().Where(f => f.GetValue(script) == null))
+                if (f.FieldType == typeof(GameObject))
+                    f.SetValue(script, new GameObject(f.Name).AddComponent<ParticleSystem>().gameObject);
+                else if (f.FieldType == typeof(AudioClip)) f.SetValue(script, new AudioClip { name = f.Name });
+                else if (parts.Contains(f.FieldType)) f.SetValue(script, new GameObject(f.Name).AddComponent(f.FieldType));
+            return script;
+        }
+
         static IEnumerable<MonoBehaviour> Live() =>
             objects.ToList().SelectMany(o => o.components.OfType<MonoBehaviour>().ToList());
 

@@ -312,7 +312,7 @@ public class HorrorMenuTests : SceneTest
     public void H8_a_fragment_is_picked_placed_counted_and_opens_the_next_level()
     {
         var pick = Make<Horrorpickup>();
-        var ad = Wire(pick.gameObject.AddComponent<GoogleCanvasAD>());
+        var ad = Host.Wire(pick.gameObject.AddComponent<GoogleCanvasAD>());
         ad.pictrigger1 = pick.pictrigger1;
         Hide(pick.pictrigger1, pick.picture1, ad.GoogleBTN01);
         Enter(pick, "pickup07");

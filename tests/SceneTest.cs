@@ -37,9 +37,6 @@ public abstract class SceneTest : IDisposable
         Assert.Empty(Host.errors);
     }
 
-    static readonly Type[] wired = { typeof(Text), typeof(Image), typeof(InputField), typeof(Animator), typeof(Light),
-        typeof(ParticleSystem), typeof(ParticleEmitter) };
-
     // A script on a new object with the given parts, wired.
     protected static T Make<T>(params Type[] parts) where T : Component => (T)Make(typeof(T), parts);
 
@@ -47,20 +44,7 @@ public abstract class SceneTest : IDisposable
     {
         var go = new GameObject(type.Name);
         foreach (var p in parts) go.AddComponent(p);
-        return Wire(go.AddComponent(type));
-    }
-
-    // Wires a script's empty public fields as the Inspector would: a new object (with a particle
-    // system) for each GameObject, a clip named after the field for each AudioClip, and a new
-    // object's component for each other part.
-    protected static T Wire<T>(T script) where T : Component
-    {
-        foreach (var f in script.GetType().GetFields().Where(f => f.GetValue(script) == null))
-            if (f.FieldType == typeof(GameObject))
-                f.SetValue(script, new GameObject(f.Name).AddComponent<ParticleSystem>().gameObject);
-            else if (f.FieldType == typeof(AudioClip)) f.SetValue(script, new AudioClip { name = f.Name });
-            else if (wired.Contains(f.FieldType)) f.SetValue(script, new GameObject(f.Name).AddComponent(f.FieldType));
-        return script;
+        return Host.Wire(go.AddComponent(type));
     }
 
     protected static void Hide(params GameObject[] objects)
