@@ -25,7 +25,7 @@ namespace StandIn
         static double clock;
         const float Early = 1e-4f;
 
-        public static int frame { get; private set; }
+        static int frame;
         public static string level { get; internal set; } = "room";
 
         // What the scripts asked of the host: levels loaded, quits, boxes drawn this frame, exceptions logged.
