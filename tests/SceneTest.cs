@@ -4,7 +4,6 @@ using System.IO;
 using System.Linq;
 using StandIn;
 using UnityEngine;
-using UnityEngine.UI;
 using Xunit;
 
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
