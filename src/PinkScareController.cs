@@ -97,8 +97,6 @@ public class PinkScareController : MonoBehaviour {
 					Destroy(handprint1);
 					gameobj2.transform.position = new Vector3(-22.79f, - 3, 41.78f);
 				}
-			// After two seconds gameobj1 is deactivated; if it was already destroyed at the begin
-			// trigger, the access throws.
 			if (other.name == "pinkyouthere") {
 		
 					info.text = "OH! THAT THING AGAIN!";
@@ -113,12 +111,6 @@ public class PinkScareController : MonoBehaviour {
 					anim1.SetBool("point", false);
 					GetComponent<AudioSource>().PlayOneShot(pinktriggeronsound, 3);
 					GetComponent<AudioSource>().PlayOneShot(switchoff, 3);
-					
-					/*Game */
-					yield return new WaitForSeconds(2);
-					gameobj1.SetActive (false);
-				
-					
 				}	
 			/*Door game*/	
 			if (other.name == "pinkrocker") {
@@ -319,7 +311,6 @@ public class PinkScareController : MonoBehaviour {
 					vootspawn1.transform.position= new Vector3(-230.64f, -40, 460.85f);
 					collider2.transform.position= new Vector3(-29.06f, -3, 46.98f);
 					collider4.transform.position= new Vector3(-23.29f, 0.67f, 46.55f);
-					gameobj1.SetActive(false);
 			}
 			
 			if (other.name == "pinkrocker") {

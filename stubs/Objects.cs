@@ -27,6 +27,12 @@ namespace UnityEngine
 
         internal virtual void DestroyNow() => destroyed = true;
 
+        // Using a destroyed object throws, as in Unity.
+        internal void Alive()
+        {
+            if (destroyed) throw new MissingReferenceException("The object of type '" + GetType().Name + "' has been destroyed but you are still trying to access it.");
+        }
+
         // A destroyed object compares equal to null.
         public static bool operator ==(Object a, Object b)
         {
@@ -46,7 +52,8 @@ namespace UnityEngine
         bool active = true;
 
         public string tag { get; set; } = "Untagged";
-        public Transform transform { get; }
+        readonly Transform ownTransform;
+        public Transform transform { get { Alive(); return ownTransform; } }
         public GameObject gameObject => this;
         public bool activeSelf => active && !destroyed;
 
@@ -54,13 +61,14 @@ namespace UnityEngine
         public GameObject(string name = "New Game Object")
         {
             this.name = name;
-            transform = AddComponent<Transform>();
+            ownTransform = AddComponent<Transform>();
             Host.objects.Add(this);
         }
 
         // Activating wakes the scripts that were added while inactive; deactivating stops coroutines.
         public void SetActive(bool value)
         {
+            Alive();
             if (active == value) return;
             active = value;
             if (value) foreach (var c in components.OfType<MonoBehaviour>().ToList()) Host.Awake(c);
@@ -81,9 +89,9 @@ namespace UnityEngine
             return c;
         }
 
-        public T GetComponent<T>() => components.OfType<T>().FirstOrDefault();
-        public Component GetComponent(Type type) => components.FirstOrDefault(type.IsInstanceOfType);
-        public Component GetComponent(string type) => components.FirstOrDefault(c => c.GetType().Name == type);
+        public T GetComponent<T>() { Alive(); return components.OfType<T>().FirstOrDefault(); }
+        public Component GetComponent(Type type) { Alive(); return components.FirstOrDefault(type.IsInstanceOfType); }
+        public Component GetComponent(string type) { Alive(); return components.FirstOrDefault(c => c.GetType().Name == type); }
 
         // Calls the method on every script of an active object; one that returns IEnumerator runs as a coroutine.
         public void SendMessage(string methodName, object value = null)
@@ -106,7 +114,7 @@ namespace UnityEngine
     public class Component : Object
     {
         public GameObject gameObject { get; internal set; }
-        public Transform transform => gameObject.transform;
+        public Transform transform { get { Alive(); return gameObject.transform; } }
         public override string name { get => gameObject.name; set => gameObject.name = value; }
         public string tag { get => gameObject.tag; set => gameObject.tag = value; }
 
@@ -172,7 +180,8 @@ namespace UnityEngine
 
     public class Transform : Component
     {
-        public Vector3 position { get; set; }
+        Vector3 place;
+        public Vector3 position { get { Alive(); return place; } set { Alive(); place = value; } }
         public Quaternion rotation { get; set; } = Quaternion.identity;
         public Vector3 eulerAngles { get => rotation.eulerAngles; set => rotation = Quaternion.Euler(value); }
         public Vector3 forward => rotation * Vector3.forward;
@@ -185,6 +194,11 @@ namespace UnityEngine
     {
         public Vector2 offsetMin { get; set; }
         public Vector2 offsetMax { get; set; }
+    }
+
+    public class MissingReferenceException : Exception
+    {
+        public MissingReferenceException(string message) : base(message) { }
     }
 
     public enum Space

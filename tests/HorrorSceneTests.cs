@@ -169,6 +169,8 @@ public class HorrorSceneTests : SceneTest
 
         Enter(g, "greencolliderblooddrip");
         Assert.True(g.Environment2.activeSelf && g.anim2.GetBool("blood"));
+        Host.Run(35);
+        Assert.False(g.vootspawn1.activeSelf);
         Enter(g, "greencolliderbloovoot1");
         Gone(g.Environment2, g.vootspawn1);
         Assert.True(g.vootspawn2.activeSelf && g.anim3.GetBool("hunker"));
