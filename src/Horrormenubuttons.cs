@@ -59,7 +59,8 @@ public class Horrormenubuttons : MonoBehaviour
         HealthEnemyJS.playerHealth = 100;
         UIcounter.UICount++;
         PlayerPrefs.SetInt("UI", UIcounter.UICount);
-        UnityEngine.Object.Destroy(UIhelp);
+        UIhelp.SetActive(false);
+        UIhelp.transform.position = new Vector3(0, 4500, 0);
         start.SetActive(true);
         start.transform.position = new Vector3(0, 0, 0);
     }

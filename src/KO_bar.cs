@@ -59,12 +59,12 @@ public void  Update (){
 
 
 
-minusvalue=100;
+minusvalue=HealthEnemyJS.playerHealth;
 
 
 
-// With minusvalue fixed at 100 the result is always 0; at 50 it would be -(50 × 8.8) = -440, and
-// at 0 it is -880, the full bar width.
+// At 100 hp the result is 0; at 50 it is -(50 × 8.8) = -440, and at 0 it is -880, the full bar
+// width.
 barScale = 0-((100 - minusvalue) *8.8f);//equals 880 of scalemax. You may change this figure
 
 

@@ -44,9 +44,7 @@ public class Menu_buttons : MonoBehaviour
 		PlayerPrefs.SetInt ("JEMS", jemsPointLVL01.jemsCount);
 		PlayerPrefs.SetInt ("MAGIC", MagicPointLVL01.MagicCount);
 
-		// Compares against "Events" but loads "Load_Events", so the load runs even from that
-		// scene.
-		if (Application.loadedLevelName != "Events") {
+		if (Application.loadedLevelName != "Load_Events") {
 			Application.LoadLevel ("Load_Events");
 		}
 	}

@@ -10,7 +10,7 @@ public class StopwatchTimer : MonoBehaviour {
 	public AudioClip  beep2;
 	public virtual void  Start (){
 		timerOn = true;
-		buttonText = "Start";
+		buttonText = "Stop";
 	}
 	public virtual void  Update (){
 		if(timerOn){

@@ -25,7 +25,7 @@ public class timer_H_M_S : MonoBehaviour {
 		if(!(timer <= 0)){
 			string MIN = ((int)(timer / 60)).ToString();
 			string SEC = ((int)timer).ToString();
-			if(!(timer - int.Parse(MIN)*60 <= 10)){
+			if(!(timer - int.Parse(MIN)*60 < 10)){
 				SEC = ((int)(timer - int.Parse(MIN)*60)).ToString();
 			}
 			else {

@@ -147,7 +147,7 @@ public class BoxTests : SceneTest
         var bar = Make<KO_bar>(typeof(RectTransform));
         var panels = Make<KoPanelController>();
         Host.Step();
-        Assert.Equal(new Vector2(0, 0), bar.rect.offsetMax);
+        Assert.Equal(new Vector2(-440, 0), bar.rect.offsetMax);
         Assert.Equal(1142.56f, Y(panels.kopanel2));
         panels.SendMessage("ChinaEnd");
         Assert.Equal(2000, Y(panels.kopanel1));
@@ -242,9 +242,12 @@ public class BoxTests : SceneTest
         Assert.Equal(130, PlayerPrefs.GetInt("HEALTH"));
         Assert.Equal(230, PlayerPrefs.GetInt("GOLD"));
         Assert.Equal("Load_Events", Application.loadedLevelName);
+        m.SendMessage("load_Events_AD");
+        Assert.Equal(180, PlayerPrefs.GetInt("HEALTH"));
+        Assert.Equal(3, Host.levelsLoaded.Count);
         m.SendMessage("Horror_quit");
         Assert.Equal(1, Host.quits);
-        Assert.Equal(230, PlayerPrefs.GetInt("SCORE:"));
+        Assert.Equal(430, PlayerPrefs.GetInt("SCORE:"));
     }
 
     [Fact]

@@ -40,9 +40,10 @@ public class HorrorMenuTests : SceneTest
         m.SendMessage("UIhelp_yes");
         Assert.Equal(100, HealthEnemyJS.playerHealth);
         Assert.Equal(3, PlayerPrefs.GetInt("UI"));
-        Gone(m.UIhelp);
-        Assert.True(m.start.activeSelf);
+        Assert.True(m.start.activeSelf && !m.UIhelp.activeSelf);
         Assert.Equal(0, Y(m.start));
+        m.SendMessage("Help_me");
+        Assert.True(m.UIhelp.activeSelf && Y(m.UIhelp) == 0);
     }
 
     [Fact]

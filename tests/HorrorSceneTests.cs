@@ -460,10 +460,15 @@ public class HorrorSceneTests : SceneTest
         Assert.Matches(@"^\d{1,2}:\d{1,2}:\d{1,2}$", clock.timeText.text);
         Host.Run(70);
         Assert.True(clock.timer > 69);
+        clock.isFinishedLevel = true;
+        clock.timer = 70;
+        Host.Step();
+        Assert.Equal("1 : 10", clock.displayText.text);
 
         var watch = Make<StopwatchTimer>(typeof(GUIText), typeof(AudioSource));
         Host.Run(1.5f);
         Assert.StartsWith("00:01:", watch.GetComponent<GUIText>().text);
+        Assert.Equal("Stop", watch.buttonText);
         watch.SendMessage("TimerOnOff");
         Assert.Equal("Start", watch.buttonText);
         Host.Run(1);
