@@ -30,7 +30,7 @@ namespace UnityEngine
         // Using a destroyed object throws, as in Unity.
         internal void Alive()
         {
-            if (destroyed) throw new MissingReferenceException("The object of type '" + GetType().Name + "' has been destroyed but you are still trying to access it.");
+            if (destroyed) throw new MissingReferenceException(GetType().Name + " " + name + " is used after it was destroyed");
         }
 
         // A destroyed object compares equal to null.
