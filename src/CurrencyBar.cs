@@ -22,12 +22,12 @@ public virtual void Start ()
 		// This first offset is overwritten below in the same frame.
 		barScale = 0 -(100-currency) * 4.80F ;         
 		rect.offsetMin =new Vector2(0, rect.offsetMin.y);                   
-		rect.offsetMax = new Vector2(barScale, rect.offsetMin.y);
+		rect.offsetMax = new Vector2(barScale, rect.offsetMax.y);
 		
 				// Final width grows with gold: 100 gold gives offsetMax.x 960.
 				barScale = 0 +(100+currency) * 4.80F ;         
 				rect.offsetMin =new Vector2(0, rect.offsetMin.y);                   
-				rect.offsetMax = new Vector2(barScale, rect.offsetMin.y);
+				rect.offsetMax = new Vector2(barScale, rect.offsetMax.y);
 		
 	}
 	

@@ -26,7 +26,7 @@ public virtual void Start ()
 		// offsetMax.x -88.
 		barScale = 0 -(100-energy)*8.80F ;         
 		rect.offsetMin =new Vector2(0, rect.offsetMin.y);                   
-		rect.offsetMax = new Vector2(barScale, rect.offsetMin.y);
+		rect.offsetMax = new Vector2(barScale, rect.offsetMax.y);
 	}
 
 	public virtual void Main ()

@@ -22,7 +22,7 @@ public virtual void Start ()
 		// Bar shrinks from the left: health 90 gives offsetMin.x 88; the right edge stays fixed.
 		barScale = (100-health) * 8.80F ;
 		rect.offsetMin =new Vector2(barScale, rect.offsetMin.y);                   
-		rect.offsetMax = new Vector2(-4.370514F, rect.offsetMin.y);
+		rect.offsetMax = new Vector2(-4.370514F, rect.offsetMax.y);
 	}
 	
 	public virtual void Main ()

@@ -17,16 +17,15 @@ public UnityEngine.Animation animation;
 public GameObject dust1; //RUN_DustEffect_2
 
 	/// <summary>
-	/// Lowercase start is not a Unity message, so anim is only set if assigned in the Inspector or
-	/// called elsewhere.
+	/// anim keeps its Inspector value; only an empty one is taken from this object.
 	/// </summary>
-	public virtual void start ()
+	public virtual void Start ()
 		
 	{
 		Debug.Log ("PLAYER HEALTH: " + playerHealth);  //Status 100%  HP
 
         //Animation
-		anim = (Animator)this.GetComponent("Animator");
+		if (anim == null) anim = (Animator)this.GetComponent("Animator");
 
 	}
 	
@@ -35,6 +34,12 @@ public GameObject dust1; //RUN_DustEffect_2
 	public virtual void OnTriggerEnter (Collider other)
 		
 	{
+		// Runs before every trigger, even unmatched ones, so a hit integer set below stays at 1
+		// until the next trigger.
+		anim.SetInteger ("playerhitmax", 0);
+		anim.SetInteger ("playerhit1", 0);
+		anim.SetInteger("playerhit2", 0);
+		anim.SetInteger("playerhit3", 0);
 		
 		//HEALTH BOX
 		if (other.name == "Health") {
@@ -90,8 +95,6 @@ public GameObject dust1; //RUN_DustEffect_2
 		//CHEST/MID
 		if (other.name == "abdomenHit") {
 			
-			// Set before the reset at the end of this method, so it only lives until that reset in
-			// the same call.
 			anim.SetInteger ("playerhit2", 1);
 			
 			playerHealth--;
@@ -122,15 +125,6 @@ public GameObject dust1; //RUN_DustEffect_2
 				
 			Debug.Log ("dust");
 		}
-		
-		
-		
-		// Runs after every trigger, even unmatched ones, so hit integers never stay at 1 between
-		// triggers.
-		anim.SetInteger ("playerhitmax", 0);
-		anim.SetInteger ("playerhit1", 0);
-		anim.SetInteger("playerhit2", 0);
-		anim.SetInteger("playerhit3", 0);
 		
 		}
 

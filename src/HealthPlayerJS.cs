@@ -15,13 +15,13 @@ public GameObject blood3; //EBloodCartoon4 LP HIGH;
 public Animator anim; 
 public UnityEngine.Animation animation;
 
-	public virtual void start ()
+	public virtual void Start ()
 		
 	{
 		Debug.Log ("ENEMY HEALTH: " + enemyHealth);  //Status 100%  HP
 
     //Animation
-		anim = (Animator)this.GetComponent("Animator");
+		if (anim == null) anim = (Animator)this.GetComponent("Animator");
 
 	}
 

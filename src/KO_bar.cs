@@ -73,8 +73,7 @@ rect.offsetMin = new Vector2(0, rect.offsetMin.y);
 
 
 
-// The y of offsetMax is taken from offsetMin.y, so the top edge follows the bottom offset.
-rect.offsetMax = new Vector2(barScale, rect.offsetMin.y);
+rect.offsetMax = new Vector2(barScale, rect.offsetMax.y);
 
 
 

@@ -17,6 +17,8 @@ public class PickHeath : MonoBehaviour
 	public Animation animation;
 	public GameObject fx;
 	public Text txt;
+	// Set by the first entry, so a second one during the wait adds nothing.
+	bool picked;
 
 	 /// <summary>
 	 /// Lowercase start is not a Unity message, so these lookups run only if something calls it.
@@ -29,8 +31,9 @@ public class PickHeath : MonoBehaviour
 
 	 public IEnumerator OnTriggerEnter(Collider other){
 
-     if(other.tag == "Player")
+     if(other.tag == "Player" && !picked)
      {
+		  picked = true;
 		  // Adds 5 to the shared player health; the pickup is destroyed after 0.6 seconds so the
 		  // particle effect can play.
 		  HealthEnemyJS.playerHealth += 5;

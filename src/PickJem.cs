@@ -13,6 +13,8 @@ public class PickJem : MonoBehaviour
 	public Animation animation;
 	public GameObject fx;
 	public Text txt;
+	// Set by the first entry, so a second one during the wait adds nothing.
+	bool picked;
 
 	 public void start () 
 	{
@@ -22,8 +24,9 @@ public class PickJem : MonoBehaviour
 
 	 public IEnumerator OnTriggerEnter(Collider other){
 
-     if(other.tag == "Player")
+     if(other.tag == "Player" && !picked)
      {
+		  picked = true;
 		  // Each gem adds 7 to the shared count; the pickup is destroyed after 0.6 seconds so the
 		  // effect can be seen.
 		  jemsPointLVL01.jemsCount += 7;

@@ -13,6 +13,8 @@ public class PickMagic : MonoBehaviour
 	public Animation animation;
 	public GameObject fx;
 	public Text txt;
+	// Set by the first entry, so a second one during the wait adds nothing.
+	bool picked;
 
 	 public void start () 
 	{
@@ -22,10 +24,10 @@ public class PickMagic : MonoBehaviour
 
 	 public IEnumerator OnTriggerEnter(Collider other){
 
-     if(other.tag == "Player")
+     if(other.tag == "Player" && !picked)
      {
-		  // Adds 100 magic per pickup; during the 0.6 second wait before Destroy, another entry
-		  // can add it again.
+		  picked = true;
+		  // Adds 100 magic once; the pickup is destroyed after the 0.6 second wait.
 		  MagicPointLVL01.MagicCount += 100;
 		fx.GetComponent<ParticleSystem>().Play();
 		Debug.Log("NEXT INVENTORY");

@@ -22,7 +22,7 @@ public virtual void Start ()
 		// Same 8.80 per missing point as the enemy bar, shrinking from the right.
 		barScale = 0 -(100-health) * 8.80F ;            
 		rect.offsetMin =new Vector2(0, rect.offsetMin.y);                   
-		rect.offsetMax = new Vector2(barScale, rect.offsetMin.y);
+		rect.offsetMax = new Vector2(barScale, rect.offsetMax.y);
 	}
 	
 	public virtual void Main ()

@@ -12,6 +12,9 @@ public class Timer : MonoBehaviour
 	
 	public Text timeText;
 	
+	// The background reload of box1, once it has been asked for.
+	AsyncOperation reload;
+	
 	public  Timer()
 	{
 		timer = 13.0f;
@@ -30,9 +33,9 @@ public class Timer : MonoBehaviour
 			  timer = 0;
 			  HealthPlayerJS.enemyHealth = 100;
 			  HealthEnemyJS.playerHealth = 100;
-			  // This runs every frame while timer is zero, so the load can be requested more than
-			  // once before the scene changes.
-			  Application.LoadLevelAsync(Application.loadedLevelName);
+			  // This runs every frame while timer is zero; box1 is reloaded in the background once
+			  // when it is current, and loaded directly otherwise.
+			  if (reload == null && Application.loadedLevelName == "box1") reload = Application.LoadLevelAsync(Application.loadedLevelName);
 			 if (Application.loadedLevelName != "box1" )
 			 Application.LoadLevel("box1");		
 		}

@@ -15,6 +15,9 @@ public GameObject alertdeath;
 
 public int restore_timer ;
 
+// The background reload of box3 after a loss, once it has been asked for.
+AsyncOperation reload;
+
 	public virtual void Start ()
 		
 	{
@@ -55,7 +58,9 @@ public int restore_timer ;
 			
 			anim.SetBool("death",true);
 
-				Application.LoadLevelAsync(Application.loadedLevelName);
+				// box3 is reloaded in the background once when it is current, and loaded
+				// directly otherwise.
+				if (reload == null && Application.loadedLevelName == "box3") reload = Application.LoadLevelAsync(Application.loadedLevelName);
 
 				if (Application.loadedLevelName != "box3") {
 					Application.LoadLevel ("box3");

@@ -57,7 +57,7 @@ float t = 13;
 				
 				t = 0;
 				
-				Application.LoadLevelAsync(Application.loadedLevelName);
+				if (Application.loadedLevelName == "box3") Application.LoadLevelAsync(Application.loadedLevelName);
 
 				if (Application.loadedLevelName != "box3") {
 					Application.LoadLevel ("box3");

@@ -13,6 +13,8 @@ public class pickGold : MonoBehaviour {
 	public Animation  animation;
 	public GameObject fx;
 	public UnityEngine.UI.Text txt;
+	// Set by the first entry, so a second one during the wait adds nothing.
+	bool picked;
 
 	
 	public pickGold  (){
@@ -24,7 +26,8 @@ public class pickGold : MonoBehaviour {
 	}
 
 	public IEnumerator OnTriggerEnter (Collider other){
-			if (other.tag == "Player") {
+			if (other.tag == "Player" && !picked) {
+					picked = true;
 					
 					GoldpointLVL01.goldCount = GoldpointLVL01.goldCount + 5;
 					fx.GetComponent<ParticleSystem>().Play();

@@ -29,6 +29,8 @@ public int restore_timer=0;
 /// the same instance switches at once.
 /// </summary>
 float delay = 13;
+// The background reload of box3 after a loss, once it has been asked for.
+AsyncOperation reload;
   
 
    void  Start (){
@@ -140,9 +142,9 @@ if (HealthEnemyJS.playerHealth<=90 )
      anim.SetBool ("opponentWin",true);
     anim.SetBool ("opponentDeath",false);
 anim.SetBool("death",true);
-      // After the async reload is queued, LoadLevel to "box3" also runs unless box3 is already
-      // loaded, so both loads can be pending.
-      Application.LoadLevelAsync (Application.loadedLevelName);
+      // box3 is reloaded in the background once when it is current, and loaded directly
+      // otherwise.
+      if (reload == null && Application.loadedLevelName == "box3") reload = Application.LoadLevelAsync (Application.loadedLevelName);
 if (Application.loadedLevelName != "box3")
     Application.LoadLevel("box3");
     // Setting health to 50 keeps it at or below 90, so this branch still holds on later frames

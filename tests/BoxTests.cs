@@ -63,8 +63,11 @@ public class BoxTests : SceneTest
         HealthEnemyJS.playerHealth = 90;
         Host.Step();
         Assert.True(anim.GetBool("death") && anim.GetBool("opponentWin"));
-        Assert.Equal("box3", Application.loadedLevelName);
         Assert.Equal(50, HealthEnemyJS.playerHealth);
+        // Loaded directly from box1; the stand-in keeps the scene, so box3 is then reloaded once
+        // in the background, not once a frame.
+        Host.Run(1);
+        Assert.Equal(new[] { "box3", "box3" }, Host.levelsLoaded);
 
         Host.Clear("box1");
         player = Make<player_anim>(typeof(Animator));
@@ -90,8 +93,9 @@ public class BoxTests : SceneTest
         HealthPlayerJS.enemyHealth = 100;
         HealthEnemyJS.playerHealth = 90;
         Host.Step();
-        Assert.Equal("box3", Application.loadedLevelName);
         Assert.True(enemy.GetComponent<Animator>().GetBool("death"));
+        Host.Run(1);
+        Assert.Equal(new[] { "box2", "box3", "box3" }, Host.levelsLoaded);
     }
 
     [Fact]
@@ -105,8 +109,9 @@ public class BoxTests : SceneTest
         Assert.True(me.anim.GetBool("headlefthit") && !me.anim.GetBool("Rightblow"));
         Assert.True(me.blood4.GetComponent<ParticleSystem>().isPlaying);
         Enter(me, "abdomenHit");
-        Assert.True(me.anim.GetBool("playerhitmid") && me.anim.GetInteger("playerhit2") == 0);
+        Assert.True(me.anim.GetBool("playerhitmid") && me.anim.GetInteger("playerhit2") == 1);
         Enter(me, "upabdomenHit");
+        Assert.True(me.anim.GetInteger("playerhit1") == 1 && me.anim.GetInteger("playerhit2") == 0);
         Assert.Equal(127, HealthEnemyJS.playerHealth);
         Enter(me, "ground");
         Assert.True(me.dust1.GetComponent<ParticleSystem>().isPlaying);
@@ -141,7 +146,7 @@ public class BoxTests : SceneTest
         Host.Run(12.8f);
         Assert.Empty(Host.levelsLoaded);
         Host.Run(0.3f);
-        Assert.Equal("box3", Application.loadedLevelName);
+        Assert.Equal(new[] { "box3" }, Host.levelsLoaded);
         Assert.Equal(50, HealthEnemyJS.playerHealth);
 
         var bar = Make<KO_bar>(typeof(RectTransform));
@@ -169,6 +174,8 @@ public class BoxTests : SceneTest
         var energy = Make<EnemyENERGYBar>(typeof(RectTransform));
         var enemy = Make<EnemyHealthBar>(typeof(RectTransform));
         var player = Make<PlayerHealthBar>(typeof(RectTransform));
+        player.GetComponent<RectTransform>().offsetMin = new Vector2(0, 4);
+        player.GetComponent<RectTransform>().offsetMax = new Vector2(0, -6);
         Host.Step();
         Assert.Equal(new[] { "Health: 90", "SCORE: 100", "CURRENCY: 3", "PICKUPS: 2", "ENERGY: 41" },
             texts.Select(t => t.GetComponent<Text>().text));
@@ -176,7 +183,7 @@ public class BoxTests : SceneTest
         Assert.Equal(-519.2f, energy.rect.offsetMax.x, 0.01f);
         Assert.Equal(88, enemy.rect.offsetMin.x, 0.01f);
         Assert.Equal(-4.370514f, enemy.rect.offsetMax.x);
-        Assert.Equal(-440, player.rect.offsetMax.x, 0.01f);
+        Assert.Equal(new Vector2(-440, -6), player.rect.offsetMax);
     }
 
     [Fact]
@@ -293,7 +300,10 @@ public class BoxTests : SceneTest
         Assert.Empty(Host.levelsLoaded);
         Host.Run(0.12f);
         Assert.True(HealthEnemyJS.playerHealth == 100 && HealthPlayerJS.enemyHealth == 100);
-        Assert.Equal("box1", Application.loadedLevelName);
+        // Loaded directly from box2; the stand-in keeps the scene, so box1 is then reloaded once
+        // in the background, not once a frame.
+        Host.Run(1);
+        Assert.Equal(new[] { "box1", "box1" }, Host.levelsLoaded);
         Object.Destroy(t);
 
         var screen = Make<TimerForScreen>();
