@@ -60,11 +60,11 @@ public float duration = 0.4f;
 /// Lower-case "start" is not Unity's Start, so it runs only if something calls it. When it runs, it
 /// points anim1 to anim4 at this object's Animator, replacing anything set in the Inspector.
 /// </summary>
-public void start () {
-        anim1 = (Animator)this.GetComponent("Animator"); 
-        anim2 = (Animator)this.GetComponent("Animator"); 
-        anim3 = (Animator)this.GetComponent("Animator"); 
-        anim4 = (Animator)this.GetComponent("Animator"); 
+public void Start () {
+        if (anim1 == null) anim1 = (Animator)this.GetComponent("Animator"); 
+        if (anim2 == null) anim2 = (Animator)this.GetComponent("Animator"); 
+        if (anim3 == null) anim3 = (Animator)this.GetComponent("Animator"); 
+        if (anim4 == null) anim4 = (Animator)this.GetComponent("Animator"); 
 		jumpscare.gameObject.SetActive(false); 
 		tentacle.gameObject.SetActive(false); 
 		note7.gameObject.SetActive(true); 

@@ -23,11 +23,11 @@ public class DemonFaceTrigger : MonoBehaviour {
 	public Animator anim3;
 	public Animation animation;
 
-	void start () {
-		info = GetComponent ("Text") as Text;
-		anim1 = GetComponent ("Animator") as Animator;
-		anim2 = GetComponent ("Animator") as Animator;
-		anim3 = GetComponent ("Animator") as Animator;
+	void Start () {
+		if (info == null) info = GetComponent ("Text") as Text;
+		if (anim1 == null) anim1 = GetComponent ("Animator") as Animator;
+		if (anim2 == null) anim2 = GetComponent ("Animator") as Animator;
+		if (anim3 == null) anim3 = GetComponent ("Animator") as Animator;
 		demonface1.SetActive (false);
 	}
 

@@ -22,9 +22,9 @@ public class GoogleCanvasAD : MonoBehaviour {
     public GameObject pictrigger5;
     public GameObject pictrigger6;
    
-    public void start()
+    public void Start()
     {
-        readme = GetComponent<Text> ();
+        if (readme == null) readme = GetComponent<Text> ();
 
         // Starts with every fragment button hidden until a fragment is placed.
         GoogleBTN01.SetActive(false);
@@ -95,6 +95,17 @@ public class GoogleCanvasAD : MonoBehaviour {
             GoogleBTN04.SetActive(false);
             GoogleBTN05.SetActive(true);
             GoogleBTN06.SetActive(false);
+        }
+
+        if (other.name == "THEPICTUREplace6"){
+            GoogleCanvas.transform.position = new Vector3(0,0,0);
+            readme.text = "You just put the Sixth fragment.";
+            GoogleBTN01.SetActive(false);
+            GoogleBTN02.SetActive(false);
+            GoogleBTN03.SetActive(false);
+            GoogleBTN04.SetActive(false);
+            GoogleBTN05.SetActive(false);
+            GoogleBTN06.SetActive(true);
         }
     }
 	

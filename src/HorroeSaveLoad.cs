@@ -332,9 +332,9 @@ public class HorroeSaveLoad : MonoBehaviour
         {
             HealthEnemyJS.playerHealth = 100;
         }
-        // This stores the score under "GOLD" and also writes "MAGIC", keys that Load does not
-        // read.
-        PlayerPrefs.SetInt("GOLD", HorrorScore.goldCount);
+        // This stores the score under "SCORE", where Load reads it, and also writes "MAGIC",
+        // which Load does not read.
+        PlayerPrefs.SetInt("SCORE", HorrorScore.goldCount);
         PlayerPrefs.SetInt("PICKUP", jemsPointLVL01.jemsCount);
         PlayerPrefs.SetInt("MAGIC", MagicPointLVL01.MagicCount);
     }

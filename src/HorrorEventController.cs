@@ -62,13 +62,13 @@ public class HorrorEventController : MonoBehaviour {
 	public Animator animhunker;
 	public Animation animation;
 	
-	public virtual void  start (){
-		info = (Text)GetComponent("Text");
-		timer2 = (Text)GetComponent("Text");
-		anim1 = (Animator)GetComponent("Animator");
-		anim2 = (Animator)GetComponent("Animator");
-		anim3 = (Animator)GetComponent("Animator");
-		anim4 = (Animator)GetComponent("Animator");
+	public virtual void  Start (){
+		if (info == null) info = (Text)GetComponent("Text");
+		if (timer2 == null) timer2 = (Text)GetComponent("Text");
+		if (anim1 == null) anim1 = (Animator)GetComponent("Animator");
+		if (anim2 == null) anim2 = (Animator)GetComponent("Animator");
+		if (anim3 == null) anim3 = (Animator)GetComponent("Animator");
+		if (anim4 == null) anim4 = (Animator)GetComponent("Animator");
 		((HealthKill)GetComponent(typeof(HealthKill))).enabled = false;
 		phonecolusion1.SetActive (false);
 		phonecolusion2.SetActive (false);
@@ -115,7 +115,7 @@ public class HorrorEventController : MonoBehaviour {
 		if((other).name == "yellowautosy"){
 			info.text = "IT'S ALIVE!";
 			info.color = Color.yellow;
-			anim4.SetBool("movebody", true);
+			if (anim4 != null) anim4.SetBool("movebody", true);
 			GetComponent<AudioSource>().PlayOneShot(deadaudio, 1);
 			GetComponent<AudioSource>().PlayOneShot(girlscream, 0.5f);
 			yield return new WaitForSeconds (2);
@@ -212,8 +212,8 @@ public class HorrorEventController : MonoBehaviour {
 			info.text = "RELAX YOU ARE SAFE NOW!";
 			yield return new WaitForSeconds (2);
 			info.text = string.Empty;
-			GetComponent<AudioSource>().PlayOneShot(ralrania5,9);
 			GetComponent<AudioSource>().Stop();
+			GetComponent<AudioSource>().PlayOneShot(ralrania5,9);
 			GetComponent<AudioSource>().clip = heartbeat;
 			GetComponent<AudioSource>().loop = false;
 			note4.SetActive (true);
@@ -271,7 +271,7 @@ public class HorrorEventController : MonoBehaviour {
 		}
 		if((other).name == "yellowautosy"){
 			info.text = string.Empty;
-			anim4.SetBool("staticbody", true);
+			if (anim4 != null) anim4.SetBool("staticbody", true);
 			yellowautopsy.transform.position = new Vector3(-27.09f,-3,51.48f);
 		}
 		if((other).name == "yellowdoor3open"){

@@ -250,9 +250,9 @@ public class Horrormenubuttons : MonoBehaviour
     }
     public virtual void load_room()
     {
-        // When the current scene is not "room", a synchronous load of "room" follows the async
-        // reload of the current scene.
-        Application.LoadLevelAsync(Application.loadedLevelName);
+        // "room" is reloaded in the background when it is the current scene, and loaded directly
+        // otherwise.
+        if (Application.loadedLevelName == "room") Application.LoadLevelAsync(Application.loadedLevelName);
         if (Application.loadedLevelName != "room")
         {
             Application.LoadLevel("room");
@@ -261,7 +261,7 @@ public class Horrormenubuttons : MonoBehaviour
     }
     public virtual void load_roomintro()
     {
-        Application.LoadLevelAsync(Application.loadedLevelName);
+        if (Application.loadedLevelName == "roomintro") Application.LoadLevelAsync(Application.loadedLevelName);
         if (Application.loadedLevelName != "roomintro")
         {
             Application.LoadLevel("roomintro");

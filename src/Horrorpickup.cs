@@ -403,10 +403,10 @@ public GameObject whitevutspawn;
 
 
 /// <summary>
-/// Lowercase "start" is not a Unity message, so this runs only if something calls it; until then
-/// PutpickupText and info keep their Inspector values.
+/// PutpickupText and info keep their Inspector values; only an empty one is taken from this
+/// object.
 /// </summary>
-public void start () // старт
+public void Start () // старт
 
 
 
@@ -415,11 +415,11 @@ public void start () // старт
 
 
 // Both fields read the same Text on this object, so when this runs they point at one component.
-PutpickupText = (Text)GetComponent("Text");
+if (PutpickupText == null) PutpickupText = (Text)GetComponent("Text");
 
 
 
-info= (Text)GetComponent("Text");
+if (info == null) info= (Text)GetComponent("Text");
 
 
 
@@ -1343,9 +1343,9 @@ if ( other.name == "THEPICTUREplace6"  )
 
 
 
-		// An async reload of the current scene is started, and then a synchronous load of
-		// "roomvrWIN" follows in the same frame unless that scene is already current.
-		Application.LoadLevelAsync(Application.loadedLevelName);
+		// "roomvrWIN" is reloaded in the background when it is the current scene, and loaded
+		// directly otherwise.
+		if (Application.loadedLevelName == "roomvrWIN") Application.LoadLevelAsync(Application.loadedLevelName);
 
 
 

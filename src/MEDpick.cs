@@ -56,10 +56,9 @@ public GameObject Redmed;
 
 
 /// <summary>
-/// Lowercase "start" is not called by Unity on its own, so Redmed keeps its scene state until
-/// something calls it.
+/// Shows Redmed when the scene starts.
 /// </summary>
-public void start ()
+public void Start ()
 
 
 
@@ -79,7 +78,7 @@ Redmed.SetActive(true);
 
 
 
-info= (Text)GetComponent("Text");
+if (info == null) info= (Text)GetComponent("Text");
 
 
 
@@ -107,9 +106,8 @@ if ( other.name == "RED medicine1" )
 
 
 
-				// The checks that follow are separate ifs, not else-ifs, so one pickup can pass
-				// several of them in turn. Example: at 20 health it gets +30 and becomes 50; the
-				// <=59 check sees 50 and adds 10 more, ending at 60.
+				// Each amount has its own health range, from the highest down, so one pickup gives
+				// one amount. Example: at 20 health it gets +40 and becomes 60.
 				if (HealthEnemyJS.playerHealth >=99)
 
 
@@ -148,7 +146,7 @@ Redmed.SetActive(true);
 
 
 // Health from 81 to 98 passes none of the checks, so the pickup does nothing.
-if (HealthEnemyJS.playerHealth <=80)
+if (HealthEnemyJS.playerHealth <=80 && HealthEnemyJS.playerHealth > 59)
 
 
 
@@ -184,7 +182,7 @@ if (HealthEnemyJS.playerHealth <=80)
 
 
 
-if (HealthEnemyJS.playerHealth <=59)
+if (HealthEnemyJS.playerHealth <=59 && HealthEnemyJS.playerHealth > 49)
 
 
 
@@ -214,7 +212,7 @@ if (HealthEnemyJS.playerHealth <=59)
 
 
 
-if (HealthEnemyJS.playerHealth <=49)
+if (HealthEnemyJS.playerHealth <=49 && HealthEnemyJS.playerHealth > 24)
 
 
 
@@ -242,7 +240,7 @@ if (HealthEnemyJS.playerHealth <=49)
 
 
 
-if (HealthEnemyJS.playerHealth <=24)
+if (HealthEnemyJS.playerHealth <=24 && HealthEnemyJS.playerHealth > 10)
 
 
 

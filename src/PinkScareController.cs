@@ -69,15 +69,15 @@ public class PinkScareController : MonoBehaviour {
 		flick = 0.2f;
 	}
 	/// <summary>
-	/// Lowercase "start" runs only when called explicitly; GetComponent here would overwrite all
-	/// three animators with the same one.
+	/// The texts and animators keep their Inspector values; only an empty one is taken from this
+	/// object.
 	/// </summary>
-	public void  start () {
-		info = GetComponent ("Text")as UnityEngine.UI.Text;
-		timer2 = GetComponent ("Text")as UnityEngine.UI.Text;
-		anim1 = GetComponent ("Animator")as Animator;
-		anim2 = GetComponent ("Animator")as Animator;
-		anim3 = GetComponent ("Animator")as Animator;
+	public void  Start () {
+		if (info == null) info = GetComponent ("Text")as UnityEngine.UI.Text;
+		if (timer2 == null) timer2 = GetComponent ("Text")as UnityEngine.UI.Text;
+		if (anim1 == null) anim1 = GetComponent ("Animator")as Animator;
+		if (anim2 == null) anim2 = GetComponent ("Animator")as Animator;
+		if (anim3 == null) anim3 = GetComponent ("Animator")as Animator;
 		jumpscare.SetActive (true);
 		(GetComponent(typeof(HealthKill))as HealthKill).enabled = false;
 		
@@ -231,7 +231,7 @@ public class PinkScareController : MonoBehaviour {
 					vootspawn1.transform.position= new Vector3(-23.72f, 0.3f, 42.68f);
 					
 					yield return new WaitForSeconds(flick);
-					vootspawn1.transform.position= new Vector3(-24.92f, 0.3f, 42.68f);
+					vootspawn1.transform.position= new Vector3(-23.92f, 0.3f, 42.68f);
 					
 					yield return new WaitForSeconds(flick);
 					vootspawn1.transform.position= new Vector3(-23.62f, 0.3f, 42.68f);

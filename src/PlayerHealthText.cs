@@ -24,14 +24,15 @@ public GameObject Player;
 		
 		txt.text =  ("HEALTH: " + HealthEnemyJS.playerHealth); 
 
-			// Health at 1 or less triggers the death sequence every frame until the scene changes.
-			if (HealthEnemyJS.playerHealth <= 1) {
+			// Health at 1 or less triggers the death sequence once, while the death message is not
+			// yet shown.
+			if (HealthEnemyJS.playerHealth <= 1 && !deadmsg.activeSelf) {
 				
 					Player.transform.eulerAngles = new Vector3(0,-89.7419F,0);
 				    Player.transform.position = new Vector3 (-31.19F, 1.3F, -1.38F);
-			    	// Both an async reload and a direct load are started; the direct one wins
-			    	// unless already in roomvr2.
-			    	Application.LoadLevelAsync(Application.loadedLevelName);
+			    	// roomvr2 is reloaded in the background when it is current, and loaded
+			    	// directly otherwise.
+			    	if (Application.loadedLevelName == "roomvr2") Application.LoadLevelAsync(Application.loadedLevelName);
 
 			if (Application.loadedLevelName != "roomvr2") {
 				Application.LoadLevel ("roomvr2");

@@ -75,9 +75,9 @@ public class PurpleCorridorTrigger : MonoBehaviour {
     }
 
 	 /// <summary>
-	 /// Lowercase start is not a Unity message, so this setup runs only when something calls it.
+	 /// Hides the creatures, pickup, phone corridor and note when the scene starts.
 	 /// </summary>
-	 public void start () {
+	 public void Start () {
         
         vootspawn1.SetActive(false);
         vootspawn2.SetActive(false);

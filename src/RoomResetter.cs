@@ -9,15 +9,15 @@ public class RoomResetter : MonoBehaviour {
 	
 	/// <summary>
 	/// Hides both alert panels by moving them high above the view, restores health to 100, then
-	/// reloads the current level.
+	/// reloads "room", or loads it from any other level.
 	/// </summary>
 	public void  reset_room (){
 			alertwin.transform.position= new Vector3(0, 4000, 0);
 			alertdeath.transform.position= new Vector3(0, 4500, 0);
 			HealthEnemyJS.playerHealth = 100;
-			Application.LoadLevelAsync(Application.loadedLevelName);
+			if (Application.loadedLevelName == "room") Application.LoadLevelAsync(Application.loadedLevelName);
 			
-			// If the loaded level is not "room", it is loaded directly as well.
+			// If the loaded level is not "room", it is loaded directly instead.
 			if (Application.loadedLevelName != "room")
 			    Application.LoadLevel("room");
 			    

@@ -52,12 +52,11 @@ public class ScareSequenceController : MonoBehaviour
 
 
 	
-	public void start(){
-		info = (Text)GetComponent("Text");
-		anim1 = (Animator)GetComponent("Animator");
-		anim2 = (Animator)GetComponent("Animator");
-		anim3 = (Animator)GetComponent("Animator");
-		Environment = GetComponent<GameObject>();
+	public void Start(){
+		if (info == null) info = (Text)GetComponent("Text");
+		if (anim1 == null) anim1 = (Animator)GetComponent("Animator");
+		if (anim2 == null) anim2 = (Animator)GetComponent("Animator");
+		if (anim3 == null) anim3 = (Animator)GetComponent("Animator");
 		Environment.SetActive(false);
 		Environment2.SetActive(false);
 		Environment3.SetActive(false);
@@ -146,6 +145,8 @@ public class ScareSequenceController : MonoBehaviour
 		// The eight-second hold lets the blood animation and sound play before the creature shows
 		// up.
 		yield return new WaitForSeconds(8);
+		// The next stage can destroy the creature while it crawls, which ends this stage.
+		if (vootspawn1 == null) yield break;
 		vootspawn1.SetActive(true);
 		// A z rotation of 180 turns the creature upside down at y 4.26. It keeps this orientation
 		// while stepping along z 48.45, 38.45 and 31.
@@ -155,24 +156,30 @@ public class ScareSequenceController : MonoBehaviour
         GetComponent<AudioSource>().PlayOneShot(voot456,0.5f);
 		GetComponent<AudioSource>().PlayOneShot(ralrania876,3);
 		yield return new WaitForSeconds(3);
+		if (vootspawn1 == null) yield break;
 		// For three seconds the creature is turned 90 degrees on z and lowered to y 2.09, then put
 		// back at ceiling height.
 		vootspawn1.transform.eulerAngles = new Vector3(0, 180, 90);
 		vootspawn1.transform.position = new Vector3(-33.8f,2.09f,44.45f);
 		GetComponent<AudioSource>().PlayOneShot(voot456,1);
 		yield return new WaitForSeconds(3);
+		if (vootspawn1 == null) yield break;
 		vootspawn1.transform.eulerAngles = new Vector3(0, 180, 180);
 		vootspawn1.transform.position = new Vector3(-32.10f,4.26f,38.45f);
 		yield return new WaitForSeconds(4);
+		if (vootspawn1 == null) yield break;
 		vootspawn1.transform.eulerAngles = new Vector3(0, 0, 180);
 		vootspawn1.transform.position = new Vector3(-32.10f,4.26f,31);
 		yield return new WaitForSeconds(8);
+		if (vootspawn1 == null) yield break;
 		vootspawn1.transform.eulerAngles = new Vector3(0, 180, 180);
 		vootspawn1.transform.position = new Vector3(-32.10f,4.26f,48.45f);
 		yield return new WaitForSeconds(duration);
+		if (vootspawn1 == null) yield break;
 		vootspawn1.transform.eulerAngles = new Vector3(0, 180, 180);
 		vootspawn1.transform.position = new Vector3(-32.10f,4.26f,48.45f);
 		yield return new WaitForSeconds(8);
+		if (vootspawn1 == null) yield break;
 		vootspawn1.SetActive(false);
 		}
 		if(other.name == "greencolliderbloovoot1"){

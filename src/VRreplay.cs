@@ -13,7 +13,7 @@ if (other.name == "Cube8"){
 		var scene = Application.loadedLevelName;
 		// If the loaded level isn't "roomOculus", LoadLevel replaces it; the values are saved
 		// after the load calls.
-		Application.LoadLevelAsync(scene);
+		if (scene == "roomOculus") Application.LoadLevelAsync(scene);
 		if (Application.loadedLevelName !="roomOculus")
 		Application.LoadLevel ("roomOculus");
 		PlayerPrefs.SetInt("SCORE:",HorrorScore.goldCount);

@@ -12,7 +12,7 @@ if (other.name == "Cube8"){
 		//load the scene 
 		var scene = Application.loadedLevelName;
 		// The saved values are written after the load calls, not before them.
-		Application.LoadLevelAsync(scene);
+		if (scene == "roomOculus") Application.LoadLevelAsync(scene);
 		if (Application.loadedLevelName !="roomOculus")
 		Application.LoadLevel ("roomOculus");
 		PlayerPrefs.SetInt("SCORE:",HorrorScore.goldCount);

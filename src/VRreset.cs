@@ -17,7 +17,7 @@ if (other.name == "Cube7"){
 		PlayerPrefs.SetFloat("timer_old", timecounter.old_time_2);
 		//load the scene 
 		var scene = Application.loadedLevelName;
-		Application.LoadLevelAsync(scene);
+		if (scene == "roomOculus") Application.LoadLevelAsync(scene);
 		if (Application.loadedLevelName !="roomOculus")
 		Application.LoadLevel ("roomOculus");
 	}

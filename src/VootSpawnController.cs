@@ -25,10 +25,10 @@ public class VootSpawnController : MonoBehaviour
 	public Animator anim1;
 	
 	/// <summary>
-	/// Lowercase "start" is not a Unity message, so this runs only if something calls it
-	/// explicitly.
+	/// Hides the hide points and the blood pool when the scene starts; info and anim1 keep their
+	/// Inspector values.
 	/// </summary>
-	public void start()
+	public void Start()
 	{
 			HidePoint1.SetActive (false);
 			HidePoint1.transform.position= new Vector3(-27.01997f, -30f, 45.21799f);
@@ -38,8 +38,8 @@ public class VootSpawnController : MonoBehaviour
 			HidePoint3.transform.position= new Vector3(-27.01997f, -30f, 45.21799f);
 			HidePoint4.SetActive (false);
 			HidePoint4.transform.position= new Vector3(-27.01997f, -30f, 45.21799f);
-			info = GetComponent ("Text")as UnityEngine.UI.Text;
-			anim1= GetComponent("Animator")as Animator;
+			if (info == null) info = GetComponent ("Text")as UnityEngine.UI.Text;
+			if (anim1 == null) anim1= GetComponent("Animator")as Animator;
 			
 			bloodpool1.SetActive (false);
 	}

@@ -15,9 +15,9 @@ public class colorChanger : MonoBehaviour {
 	public colorChanger() {}
 	
 	// Use this for initialization
-	public void start () {
+	public void Start () {
 	
-		anim1 = (Animator)GetComponent("Animator");
+		if (anim1 == null) anim1 = (Animator)GetComponent("Animator");
 	}
 	
 	public void OnTriggerEnter ( Collider other )

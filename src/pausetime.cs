@@ -6,7 +6,8 @@ public class pausetime : MonoBehaviour {
 	
 	// Use this for initialization
 	public void  Start () {
-		// Update sets the scale to 0 every frame, so time runs for at most the first frame.
+		// Update sets the scale to 0 every frame, so time runs for at most the first frame, until
+		// run resumes the game and stops it.
 		Time.timeScale = 1;
 	}
 	
@@ -16,5 +17,6 @@ public class pausetime : MonoBehaviour {
 	}
 	public void  run (){
 		Time.timeScale = 1;
+		enabled = false;
 	}
 }

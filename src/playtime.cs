@@ -6,8 +6,7 @@ public class playtime : MonoBehaviour {
 	
 	// Use this for initialization
 	public void  Start () {
-		// Update forces the scale to 1 every frame, so any pause set by run is undone on the next
-		// frame.
+		// Update holds the scale at 1 every frame until run pauses the game and stops it.
 		Time.timeScale = 1;
 	}
 	
@@ -17,5 +16,6 @@ public class playtime : MonoBehaviour {
 	}
 	public void  run (){
 		Time.timeScale = 0;
+		enabled = false;
 	}
 }

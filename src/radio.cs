@@ -7,7 +7,7 @@ public class radio : MonoBehaviour {
 	public GameObject audio2;
 	public GameObject audio3;
 	
-	public void  start (){
+	public void  Start (){
 			audio1.SetActive (false);
 			audio2.SetActive (false);
 			audio3.SetActive (false);

@@ -9,6 +9,8 @@ public class timerCountdownIntro : MonoBehaviour {
 	public float timer;
 	public Text countdown;
 	public Text load;
+	// The background reload of roomOculus, once it has been asked for.
+	AsyncOperation reload;
 	public timerCountdownIntro (){
 		timer = 4;  
 
@@ -16,8 +18,8 @@ public class timerCountdownIntro : MonoBehaviour {
 	public virtual void  start (){
 	}
 	/// <summary>
-	/// After four seconds the label shows LOADING and the current level is loaded asynchronously.
-	/// Any level other than roomOculus is then replaced by roomOculus.
+	/// After four seconds the label shows LOADING and roomOculus is loaded: once in the background
+	/// when it is the current level, and directly from any other level.
 	/// </summary>
 	public virtual void  Update (){
 		timer -= Time.deltaTime;
@@ -25,7 +27,7 @@ public class timerCountdownIntro : MonoBehaviour {
 			timer = 0;
 			load.text = "LOADING";
 			load.color = Color.white ;
-			Application.LoadLevelAsync(Application.loadedLevelName);
+			if(reload == null && Application.loadedLevelName == "roomOculus") reload = Application.LoadLevelAsync(Application.loadedLevelName);
 			if(Application.loadedLevelName != "roomOculus"){
 				Application.LoadLevel("roomOculus");
 			}

@@ -17,6 +17,8 @@ public class vootAIwithAnimation : MonoBehaviour {
 	public Transform myTransform; //current transform data 
 	public Animator anim1;
 	public Animation animation;
+	// The distance at the end of the last frame, so that each range's clips start on entering it.
+	float lastDistance = float.MaxValue;
 
 	public vootAIwithAnimation (){
 		moveSpeed = 0.5f;
@@ -38,23 +40,22 @@ public class vootAIwithAnimation : MonoBehaviour {
 	/// </summary>
 	public virtual void  Update (){
 		myTransform.rotation = Quaternion.Slerp (myTransform.rotation, Quaternion.LookRotation (target.position - myTransform.position),rotationSpeed* Time.deltaTime);
-		// One-shot clips start again every frame while in range, so they overlap.
+		// Each range's one-shot clips start once, on the frame the player comes within it.
 		if(!(Vector3.Distance (transform.position, target.transform.position) >= distance)){ //if the player is closer than this distance it will follow
-			GetComponent<AudioSource>().PlayOneShot(vut1,0.3f);
+			if (lastDistance >= distance) GetComponent<AudioSource>().PlayOneShot(vut1,0.3f);
 			myTransform.position += myTransform.forward * moveSpeed* Time.deltaTime;
 		}
 		if(!(Vector3.Distance (transform.position, target.transform.position) >= 8)){
 			anim1.SetBool("slothlook", true);
-			GetComponent<AudioSource>().PlayOneShot(vut2,0.5f);
-			GetComponent<AudioSource>().PlayOneShot(ralrania877, 1);
-			// Unlike the first step, this one is not scaled by Time.deltaTime, so it moves
-			// movespeed1 units every frame.
-			myTransform.position += myTransform.forward * (movespeed1);
+			if (lastDistance >= 8) GetComponent<AudioSource>().PlayOneShot(vut2,0.5f);
+			if (lastDistance >= 8) GetComponent<AudioSource>().PlayOneShot(ralrania877, 1);
+			myTransform.position += myTransform.forward * (movespeed1) * Time.deltaTime;
 		}
 		if(!(Vector3.Distance (transform.position, target.transform.position) >= 7.5f)){
 			anim1.SetBool("slothjump", true);
-			GetComponent<AudioSource>().PlayOneShot(vut3,1);
-			myTransform.position += myTransform.forward * (movespeed2);
+			if (lastDistance >= 7.5f) GetComponent<AudioSource>().PlayOneShot(vut3,1);
+			myTransform.position += myTransform.forward * (movespeed2) * Time.deltaTime;
 		}
+		lastDistance = Vector3.Distance (transform.position, target.transform.position);
 	}
 }

@@ -23,12 +23,11 @@ public class vootSPAWNcam : MonoBehaviour {
 		target = go.transform;
 	}
 	/// <summary>
-	/// Copies the player's rotation and sets position to the player's position multiplied by
-	/// moveSpeed. That scales distance from the world origin and is not an offset from the player.
+	/// Copies the player's rotation and position.
 	/// </summary>
 	public virtual void  Update (){
 		myTransform.rotation =  target.rotation;
-		myTransform.position = target.position * moveSpeed;
+		myTransform.position = target.position;
 
 	}
 }

@@ -147,7 +147,7 @@ public class HorrorMenuTests : SceneTest
         Assert.Empty(Host.levelsLoaded);
         Enter(reset, "Cube7");
         AssertSaved(100, 0, 0, 0, 5);
-        Assert.Equal("roomOculus", Application.loadedLevelName);
+        Assert.Equal(new[] { "roomOculus" }, Host.levelsLoaded);
 
         PlayerPrefs.SetInt("PICKUP", 4);
         Enter(Make<VRreplay>(), "Cube8");
@@ -162,7 +162,7 @@ public class HorrorMenuTests : SceneTest
         Assert.Equal(4000, Y(room.alertwin));
         Assert.Equal(4500, Y(room.alertdeath));
         Assert.Equal(100, HealthEnemyJS.playerHealth);
-        Assert.Equal("room", Application.loadedLevelName);
+        Assert.Equal(new[] { "roomOculus", "roomOculus", "roomOculus", "room" }, Host.levelsLoaded);
     }
 
     [Fact]
@@ -195,9 +195,8 @@ public class HorrorMenuTests : SceneTest
         Assert.Equal(1, Time.timeScale);
 
         m.SendMessage("load_roomintro");
-        Assert.Equal("roomintro", Application.loadedLevelName);
         m.SendMessage("load_room");
-        Assert.Equal("room", Application.loadedLevelName);
+        Assert.Equal(new[] { "roomintro", "room" }, Host.levelsLoaded);
     }
 
     [Fact]
@@ -239,9 +238,10 @@ public class HorrorMenuTests : SceneTest
 
         HealthEnemyJS.playerHealth = 30;
         MagicPointLVL01.MagicCount = 4;
+        HorrorScore.goldCount = 12;
         save.SendMessage("claim_reward_chinese");
         Assert.Equal(100, HealthEnemyJS.playerHealth);
-        Assert.Equal(9, PlayerPrefs.GetInt("GOLD"));
+        Assert.Equal(12, PlayerPrefs.GetInt("SCORE"));
         Assert.Equal(4, PlayerPrefs.GetInt("MAGIC"));
     }
 
@@ -315,7 +315,9 @@ public class HorrorMenuTests : SceneTest
         var pick = Make<Horrorpickup>();
         var ad = Host.Wire(pick.gameObject.AddComponent<GoogleCanvasAD>());
         ad.pictrigger1 = pick.pictrigger1;
-        Hide(pick.pictrigger1, pick.picture1, ad.GoogleBTN01);
+        Hide(pick.pictrigger1, pick.picture1);
+        Host.Step();
+        Assert.False(ad.GoogleBTN01.activeSelf || ad.GoogleBTN06.activeSelf);
         Enter(pick, "pickup07");
         Assert.False(pick.pictrigger1.activeSelf);
         Enter(pick, "pickup01");
@@ -350,13 +352,16 @@ public class HorrorMenuTests : SceneTest
     public void H8_the_sixth_fragment_resets_saves_and_loads_the_win_room()
     {
         var pick = Make<Horrorpickup>();
+        var ad = Host.Wire(pick.gameObject.AddComponent<GoogleCanvasAD>());
         jemsPointLVL01.jemsCount = 5;
         HealthEnemyJS.playerHealth = 30;
         Enter(pick, "THEPICTUREplace6");
+        Assert.Equal("You just put the Sixth fragment.", ad.readme.text);
+        Assert.True(ad.GoogleBTN06.activeSelf && !ad.GoogleBTN05.activeSelf);
         Assert.Equal(0, jemsPointLVL01.jemsCount);
         Assert.Equal(100, PlayerPrefs.GetInt("HEALTH"));
         Assert.Equal(0, PlayerPrefs.GetInt("PICKUP"));
-        Assert.Equal("roomvrWIN", Application.loadedLevelName);
+        Assert.Equal(new[] { "roomvrWIN" }, Host.levelsLoaded);
         Gone(pick.whiteDestroy1, pick.whiteDestroy12);
         Assert.Equal(new[] { "coin", "ralrania0023" }, Played(pick));
 

@@ -10,9 +10,11 @@ public class HorrorSceneTests : SceneTest
     [Fact]
     public void H11_yellow_phase_triggers_run_in_order()
     {
-        var y = Make<HorrorEventController>();
+        var y = Make<HorrorEventController>(typeof(HealthKill));
         y.healthreduce = 30;
-        Hide(y.timer1, y.note4, y.gameobj1, y.yellowPIC2, y.jumpscare, y.phonetrigger1);
+        Hide(y.timer1, y.note4, y.yellowPIC2, y.jumpscare);
+        Host.Step();
+        Assert.False(y.phonetrigger1.activeSelf || y.phonecolusion2.activeSelf || y.gameobj1.activeSelf || y.GetComponent<HealthKill>().enabled);
         Enter(y, "yellowpictureSPAWN");
         Assert.Equal("LOOK DOWN! YES, AT YOUR FEET.", y.info.text);
         Host.Run(3);
@@ -24,6 +26,10 @@ public class HorrorSceneTests : SceneTest
         Enter(y, "deadbody MESH");
         Assert.Equal(70, HealthEnemyJS.playerHealth);
         Assert.Equal(new[] { "breathing", "heartbeat" }, Played(y));
+        Enter(y, "yellowautosy");
+        Host.Run(9);
+        Gone(y.deadbody, y.anim4);
+        Exit(y, "yellowautosy");
 
         Enter(y, "yellowdoor3open");
         Assert.True(y.gameobj1.activeSelf && y.yellowPIC2.activeSelf);
@@ -49,7 +55,9 @@ public class HorrorSceneTests : SceneTest
     public void H11_mid_yellow_spawn_raises_the_creature_from_blood_and_hides_it()
     {
         var v = Make<VootSpawnController>();
-        Hide(v.bloodpool1, v.vootrise);
+        Hide(v.vootrise);
+        Host.Step();
+        Assert.False(v.bloodpool1.activeSelf || v.HidePoint4.activeSelf);
         Enter(v, "MIDyellowSPAWN");
         Assert.True(v.bloodpool1.activeSelf && v.vootrise.activeSelf && v.anim1.GetBool("risefromblood"));
         Near(At(-32.217f, 0.34f, 36.372f), v.vootrise.transform.position);
@@ -66,8 +74,11 @@ public class HorrorSceneTests : SceneTest
     [Fact]
     public void H12_pink_phase_rocks_hurts_and_ends_with_the_fragment()
     {
-        var p = Make<PinkScareController>();
+        var p = Make<PinkScareController>(typeof(HealthKill));
         Hide(p.vootspawn1, p.bloodsplat, p.voothunker, p.PinkPIC2);
+        Host.Step();
+        Assert.False(p.GetComponent<HealthKill>().enabled);
+        Assert.Equal(0.32f, Y(p.colliderBLUEon));
         Enter(p, "pinkvootspawn1begin");
         Assert.Equal("RED PHASE?", p.info.text);
         Assert.Equal(0.32f, Y(p.collider1));
@@ -112,7 +123,10 @@ public class HorrorSceneTests : SceneTest
     public void H13_blue_phase_chases_and_the_demon_face_ends_it()
     {
         var b = Make<VootEventTrigger>();
-        Hide(b.phonetrigger2, b.phonecolusion3, b.vootspawn1, b.bluePICUP, b.demonface1);
+        Hide(b.phonetrigger2, b.vootspawn1, b.bluePICUP);
+        Host.Step();
+        Assert.False(b.demonface1.activeSelf || b.phonecolusion3.activeSelf);
+        Gone(b.phonetrigger1);
         Enter(b, "bluevootspawn1begin");
         Assert.Equal("HE IS SOMEWHERE NEAR YOU!", b.info.text);
         Assert.Equal(0.32f, Y(b.bluecollider1ON));
@@ -143,6 +157,8 @@ public class HorrorSceneTests : SceneTest
 
         var d = Make<DemonFaceTrigger>();
         face = d.demonface1;
+        Host.Step();
+        Assert.False(face.activeSelf);
         Enter(d, "demonface");
         Assert.Equal(new[] { "booo1" }, Played(d));
         Host.Run(1);
@@ -153,7 +169,9 @@ public class HorrorSceneTests : SceneTest
     public void H14_green_phase_flickers_bleeds_and_calls_the_beast()
     {
         var g = Make<ScareSequenceController>();
-        Hide(g.note, g.Environment, g.Environment2, g.Environment3, g.vootspawn2, g.vootspawn3, g.GreenPICKUP, g.watervoot);
+        Hide(g.vootspawn3, g.GreenPICKUP, g.watervoot);
+        Host.Step();
+        Assert.False(g.note.activeSelf || g.Environment.activeSelf || g.Environment3.activeSelf || g.vootspawn2.activeSelf);
         Enter(g, "greenvootspawn1begin");
         Assert.Equal("Green Phase", g.info.text);
         Assert.True(g.note.activeSelf && Y(g.Greencollider1) == 0.32f);
@@ -169,13 +187,14 @@ public class HorrorSceneTests : SceneTest
 
         Enter(g, "greencolliderblooddrip");
         Assert.True(g.Environment2.activeSelf && g.anim2.GetBool("blood"));
-        Host.Run(35);
-        Assert.False(g.vootspawn1.activeSelf);
+        Host.Run(10);
+        Assert.True(g.vootspawn1.activeSelf && g.anim1.GetBool("crawl"));
         Enter(g, "greencolliderbloovoot1");
         Gone(g.Environment2, g.vootspawn1);
         Assert.True(g.vootspawn2.activeSelf && g.anim3.GetBool("hunker"));
         Host.Run(1);
         Assert.True(g.Environment3.activeSelf && g.GreenPICKUP.activeSelf && !g.vootspawn2.activeSelf);
+        Host.Run(25);
 
         Enter(g, "greencolliderbath");
         Assert.True(g.watervoot.activeSelf && !g.waternormal.activeSelf && g.atoypsedooropen.activeSelf);
@@ -193,7 +212,9 @@ public class HorrorSceneTests : SceneTest
     public void H15_purple_corridor_drags_the_dead_and_crawls()
     {
         var p = Make<PurpleCorridorTrigger>();
-        Hide(p.vootspawn1, p.vootspawn2, p.note, p.PurplePICKUP, p.phonecorridor);
+        Host.Step();
+        Assert.False(p.vootspawn1.activeSelf || p.vootspawn2.activeSelf || p.note.activeSelf || p.PurplePICKUP.activeSelf || p.phonecorridor.activeSelf);
+        Gone(p.phonetrigger2);
         Enter(p, "purplevootspawn1begin");
         Assert.Equal("23134 remember the codex", p.info.text);
         Assert.True(p.vootspawn1.activeSelf && p.note.activeSelf && Y(p.purplecollider1) == 0.32f);
@@ -218,7 +239,9 @@ public class HorrorSceneTests : SceneTest
     public void H16_white_phase_burns_the_flower_and_opens_the_coffin()
     {
         var w = Make<CoffinSequenceTrigger>();
-        Hide(w.radio, w.flowerfire, w.Environment, w.tentacle, w.vootspawn, w.vootspawn1, w.WHITEPICKUP, w.autoopen);
+        Hide(w.radio, w.flowerfire, w.Environment, w.vootspawn, w.vootspawn1, w.WHITEPICKUP, w.autoopen);
+        Host.Step();
+        Assert.False(w.tentacle.activeSelf);
         Enter(w, "whitevootspawn1begin 1");
         Assert.True(w.radio.activeSelf);
         Near(At(-32.52f, 0.23f, 32.96f), w.WHITEcollider2.transform.position);
@@ -320,6 +343,8 @@ public class HorrorSceneTests : SceneTest
         Near(At(-31.694f, 0.375f, 48.91f), chair.vootspawnstand.transform.position);
 
         var r = Make<radio>();
+        Host.Step();
+        Assert.False(r.audio1.activeSelf || r.audio2.activeSelf || r.audio3.activeSelf);
         foreach (var (trigger, on) in new[] { ("yellowpictureSPAWN", 1), ("purplevootspawn1begin", 3), ("greenvootspawn1begin", 2) })
         {
             Enter(r, trigger);
@@ -335,9 +360,11 @@ public class HorrorSceneTests : SceneTest
         Enter(sound, "player");
         Enter(sound, "Player");
         Assert.Equal(new[] { "sound1" }, Played(sound));
-        var water = Make<colorChanger>();
+        var water = Make<colorChanger>(typeof(Animator));
+        water.anim1 = null;
+        Host.Step();
         Enter(water, "1foot trigger YELLOW");
-        Assert.True(water.anim1.GetBool("redwater"));
+        Assert.True(water.GetComponent<Animator>().GetBool("redwater"));
         Assert.Equal(new[] { "watercolorchange", "watercolorchange2" }, Played(water));
     }
 
@@ -353,9 +380,12 @@ public class HorrorSceneTests : SceneTest
         Enter(Make<HealthKill>(), "opendoortrigger RED");
         Assert.Equal(52, HealthEnemyJS.playerHealth);
         var med = Make<MEDpick>();
+        Hide(med.Redmed);
+        Host.Step();
+        Assert.True(med.Redmed.activeSelf);
         HealthEnemyJS.playerHealth = 50;
         Enter(med, "RED medicine1");
-        Assert.Equal(65, HealthEnemyJS.playerHealth);
+        Assert.Equal(60, HealthEnemyJS.playerHealth);
         Assert.Equal("You got 10 health points.", med.info.text);
         Assert.False(med.Redmed.activeSelf);
     }
@@ -364,7 +394,9 @@ public class HorrorSceneTests : SceneTest
     [InlineData(99, 99, "You don't need health now!")]
     [InlineData(90, 90, "")]
     [InlineData(80, 85, "Do you need it? You got 5 health points")]
-    [InlineData(20, 65, "You got 30 health points.")]
+    [InlineData(40, 70, "You got 30 health points.")]
+    [InlineData(20, 60, "You got 40 health points.")]
+    [InlineData(5, 55, "You got 50 health points.")]
     public void Medicine_gives_less_the_more_health_there_is(int health, int after, string message)
     {
         var med = Make<MEDpick>();
@@ -425,7 +457,8 @@ public class HorrorSceneTests : SceneTest
         HealthEnemyJS.playerHealth = 1;
         Host.Step();
         Near(At(-31.19f, 1.3f, -1.38f), t.Player.transform.position);
-        Assert.Equal("roomvr2", Application.loadedLevelName);
+        Host.Step();
+        Assert.Equal(new[] { "roomvr2" }, Host.levelsLoaded);
         Assert.True(t.deadmsg.activeSelf);
         Assert.Equal(new[] { "deadscream" }, Played(t));
     }
@@ -452,7 +485,10 @@ public class HorrorSceneTests : SceneTest
         Assert.Empty(Host.levelsLoaded);
         Host.Run(0.12f);
         Assert.Equal("LOADING", intro.load.text);
-        Assert.Equal("roomOculus", Application.loadedLevelName);
+        // Loaded directly from roomintro; the stand-in keeps the scene, so roomOculus is then
+        // reloaded once in the background, not once a frame.
+        Host.Run(1);
+        Assert.Equal(new[] { "roomOculus", "roomOculus" }, Host.levelsLoaded);
 
         var clock = Make<timer_H_M_S>();
         Host.Step();
@@ -525,11 +561,12 @@ public class HorrorSceneTests : SceneTest
         var animated = Make<vootAIwithAnimation>();
         var cam = Make<vootSPAWNcam>();
         Host.Step();
-        Near(At(0, 0, 1), animated.transform.position);
+        Near(At(0, 0, 0.02f), animated.transform.position);
         Assert.True(animated.anim1.GetBool("slothlook") && animated.anim1.GetBool("slothjump"));
+        Host.Step();
         Assert.Equal(new[] { "vut2", "ralrania877", "vut3" }, Played(animated));
-        Near(At(0, 0, 3), cam.transform.position);
-        Host.Run(0.98f);
+        Near(At(0, 0, 6), cam.transform.position);
+        Host.Run(0.96f);
         Near(At(0, 0, 1), target.transform.position);
         Near(At(0.5f, 0, 0), follow.transform.position);
         Near(Vector3.zero, proximity.transform.position);
@@ -543,13 +580,13 @@ public class HorrorSceneTests : SceneTest
         Host.Step();
         Assert.Equal(0, Time.timeScale);
         pause.SendMessage("run");
-        Assert.Equal(1, Time.timeScale);
-        Object.Destroy(pause);
-        var play = Make<playtime>();
-        play.SendMessage("run");
-        Assert.Equal(0, Time.timeScale);
         Host.Step();
         Assert.Equal(1, Time.timeScale);
+        var play = Make<playtime>();
+        Host.Step();
+        play.SendMessage("run");
+        Host.Step();
+        Assert.Equal(0, Time.timeScale);
     }
 
     [Fact]
