@@ -47,8 +47,10 @@ public class vootAIwithAnimation : MonoBehaviour {
 		}
 		if(!(Vector3.Distance (transform.position, target.transform.position) >= 8)){
 			anim1.SetBool("slothlook", true);
-			if (lastDistance >= 8) GetComponent<AudioSource>().PlayOneShot(vut2,0.5f);
-			if (lastDistance >= 8) GetComponent<AudioSource>().PlayOneShot(ralrania877, 1);
+			if (lastDistance >= 8){
+				GetComponent<AudioSource>().PlayOneShot(vut2,0.5f);
+				GetComponent<AudioSource>().PlayOneShot(ralrania877, 1);
+			}
 			myTransform.position += myTransform.forward * (movespeed1) * Time.deltaTime;
 		}
 		if(!(Vector3.Distance (transform.position, target.transform.position) >= 7.5f)){
