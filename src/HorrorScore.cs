@@ -1,5 +1,4 @@
 using System;
-using Boo.Lang.Runtime;
 using UnityEngine;
 using UnityEngine.Events;
 using UnityEngine.UI;
@@ -25,6 +24,6 @@ public class HorrorScore : MonoBehaviour
         // frame. For example, health 100, 2 gems and time 80 give 100/25 + 16 + 80/8 - 4 = 4 + 16
         // + 10 - 4 = 26.
         goldCount = (int) (HealthEnemyJS.playerHealth / 25 + jemsPointLVL01.jemsCount * 8 + timecounter.old_time_2 / 8 - 4);
-        txt.text = RuntimeServices.op_Addition("SCORE: ", goldCount);
+        txt.text = "SCORE: " + goldCount;
     }
 }

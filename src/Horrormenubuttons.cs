@@ -1,5 +1,4 @@
 using System;
-using Boo.Lang.Runtime;
 using UnityEngine;
 using UnityEngine.Events;
 /// <summary>
@@ -146,7 +145,7 @@ public class Horrormenubuttons : MonoBehaviour
         // The log line after Quit still runs where Quit does not end the process at once, such as
         // in the editor.
         Application.Quit();
-        Debug.Log(RuntimeServices.op_Addition("Saving: ", timecounter.old_time_2));
+        Debug.Log("Saving: " + timecounter.old_time_2);
     }
     public virtual void Horror_quit()
     {
@@ -156,7 +155,7 @@ public class Horrormenubuttons : MonoBehaviour
         PlayerPrefs.SetInt("UI", UIcounter.UICount);
         PlayerPrefs.SetFloat("timer_old", timecounter.old_time_2);
         Application.Quit();
-        Debug.Log(RuntimeServices.op_Addition("Saving: ", timecounter.old_time_2));
+        Debug.Log("Saving: " + timecounter.old_time_2);
     }
     public virtual void No_quit_Horror()
     {

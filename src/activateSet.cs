@@ -1,7 +1,6 @@
 using System;
 using UnityEngine;
 using UnityEngine.UI;
-using UnityScript.Lang;
 
 /// <summary>
 /// RequireComponent guarantees an AudioSource on this object, so the GetComponent calls in the

@@ -103,11 +103,3 @@ namespace UnityEngine.Audio
     {
     }
 }
-
-namespace UnityScript.Lang
-{
-    // Stand-in for UnityScript's runtime namespace, imported by some scripts; nothing in it is used.
-    internal static class Imported
-    {
-    }
-}
