@@ -44,14 +44,14 @@ public class NoteReader : MonoBehaviour
 
 	public Text info;
 
-	public new void start(){
+	public void start(){
 	}
 
 	/// <summary>
 	/// Unity runs this as a coroutine because it returns IEnumerator, so the waits below pause only
 	/// this trigger's sequence, not the frame.
 	/// </summary>
-	public new IEnumerator OnTriggerEnter(Collider other) 
+	public IEnumerator OnTriggerEnter(Collider other) 
 	{
 		
 		// Notes are matched by GameObject name, so renaming a note object in the scene silently

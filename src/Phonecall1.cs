@@ -24,12 +24,12 @@ public class Phonecall1 : MonoBehaviour
 	public float yRotation = 180.0f ;
 
 
-	public new void Start()
+	public void Start()
 
 	{
 	}
 
-	public new void Update()
+	public void Update()
 	{
 
 	}
@@ -39,7 +39,7 @@ public class Phonecall1 : MonoBehaviour
 	/// phone collider drops below the floor and the second is raised to player height so the player
 	/// is standing inside it.
 	/// </summary>
-	public new void Call_Yes()
+	public void Call_Yes()
     {
 		 callmenu1.SetActive(false);
 				callmenu1.transform.position = new Vector3(0, 4500, 0);
@@ -61,7 +61,7 @@ public class Phonecall1 : MonoBehaviour
 	/// <summary>
 	/// The No button hides the menu and gives movement back without starting the call.
 	/// </summary>
-	public new void Call_no()
+	public void Call_no()
     {
 		callmenu1.SetActive(false);
 				callmenu1.transform.position = new Vector3(0, 4500, 0);
@@ -69,7 +69,7 @@ public class Phonecall1 : MonoBehaviour
     
     }
 
-	public new IEnumerator OnTriggerEnter(Collider other) 
+	public IEnumerator OnTriggerEnter(Collider other) 
 	{
 		
 	    // Coming near the phone turns off movement and brings the call menu to the origin, so the
@@ -114,7 +114,7 @@ public class Phonecall1 : MonoBehaviour
 	/// <summary>
 	/// Leaving a phone collider destroys it, so each stage of the call can run only once.
 	/// </summary>
-	public new void OnTriggerExit(Collider other)
+	public void OnTriggerExit(Collider other)
 	{
 		
 		if(other.name == "phoneCollider1") Destroy(phonecolusion1) ;    	

@@ -9,7 +9,7 @@ public class UIcounter : MonoBehaviour {
 	[NonSerialized]
 	public static int  UICount;
 
-public new void Start () 
+public void Start () 
 {
 	txt = GetComponent("Text") as Text;
 }
@@ -17,7 +17,7 @@ public new void Start ()
   /// <summary>
   /// Redraws the static count every frame, so any script can change UICount and the label keeps up.
   /// </summary>
-  public new void Update () 
+  public void Update () 
 { 
 	txt.text = "UI: " + UICount;
 }

@@ -10,7 +10,7 @@ public class VRquit : MonoBehaviour {
 
     }
 
-public new void Start () 
+public void Start () 
 
 {    
       
@@ -21,7 +21,7 @@ public new void Start ()
  /// Touching Cube9 saves score, health, pickups, UI count and the old timer, then quits; the
  /// "SCORE:" key includes its colon, so any read must use the same key.
  /// </summary>
- public new void OnTriggerEnter(Collider other)
+ public void OnTriggerEnter(Collider other)
 	  {
 	    if(other.name == "Cube9")  
 	{
