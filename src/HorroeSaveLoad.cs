@@ -126,7 +126,7 @@ public class HorroeSaveLoad : MonoBehaviour
             pink5.SetActive(true);
             // Each stage switches on the next gem and places it at a fixed spot. Stages 1 to 4 use
             // spots around x -23.3, z 39.2 to 39.55, and stage 5 uses z 46.65.
-            pink5.transform.position = new Vector3((float) -23.37, (float) 0.32, (float) 39.2);
+            pink5.transform.position = new Vector3(-23.37f, 0.32f, 39.2f);
         }
         if (jemsPointLVL01.jemsCount == 2)
         {
@@ -152,7 +152,7 @@ public class HorroeSaveLoad : MonoBehaviour
             UnityEngine.Object.Destroy(pink7);
             picture2.SetActive(true);
             blue1.SetActive(true);
-            blue1.transform.position = new Vector3((float) -23.29, (float) 0.32, (float) 39.55);
+            blue1.transform.position = new Vector3(-23.29f, 0.32f, 39.55f);
         }
         if (jemsPointLVL01.jemsCount == 3)
         {
@@ -188,7 +188,7 @@ public class HorroeSaveLoad : MonoBehaviour
             UnityEngine.Object.Destroy(blue10);
             picture3.SetActive(true);
             green1.SetActive(true);
-            green1.transform.position = new Vector3((float) -23.29, (float) 0.32, (float) 39.55);
+            green1.transform.position = new Vector3(-23.29f, 0.32f, 39.55f);
         }
         if (jemsPointLVL01.jemsCount == 4)
         {
@@ -234,15 +234,15 @@ public class HorroeSaveLoad : MonoBehaviour
             // green10, green11 and green14 are switched off instead of destroyed. green10 and
             // green11 are also moved down to y -30, so the references stay usable.
             green10.SetActive(false);
-            green10.transform.position = new Vector3((float) -31.98, (float) -30, (float) 37.51);
+            green10.transform.position = new Vector3(-31.98f, -30f, 37.51f);
             green11.SetActive(false);
-            green11.transform.position = new Vector3((float) -32.87, (float) -30, (float) 46.96);
+            green11.transform.position = new Vector3(-32.87f, -30f, 46.96f);
             UnityEngine.Object.Destroy(green12);
             UnityEngine.Object.Destroy(green13);
             green14.SetActive(false);
             picture4.SetActive(true);
             purple1.SetActive(true);
-            purple1.transform.position = new Vector3((float) -23.29, (float) 0.32, (float) 39.55);
+            purple1.transform.position = new Vector3(-23.29f, 0.32f, 39.55f);
         }
         if (jemsPointLVL01.jemsCount == 5)
         {
@@ -300,7 +300,7 @@ public class HorroeSaveLoad : MonoBehaviour
             purple11.SetActive(true);
             picture5.SetActive(true);
             white1.SetActive(true);
-            white1.transform.position = new Vector3((float) -23.29, (float) 0.32, (float) 46.65);
+            white1.transform.position = new Vector3(-23.29f, 0.32f, 46.65f);
         }
     }
     /// <summary>

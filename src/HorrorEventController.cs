@@ -69,7 +69,7 @@ public class HorrorEventController : MonoBehaviour {
 		if (anim2 == null) anim2 = (Animator)GetComponent("Animator");
 		if (anim3 == null) anim3 = (Animator)GetComponent("Animator");
 		if (anim4 == null) anim4 = (Animator)GetComponent("Animator");
-		((HealthKill)GetComponent(typeof(HealthKill))).enabled = false;
+		GetComponent<HealthKill>().enabled = false;
 		phonecolusion1.SetActive (false);
 		phonecolusion2.SetActive (false);
 		phonetrigger1.SetActive (false);
@@ -83,7 +83,7 @@ public class HorrorEventController : MonoBehaviour {
 	/// separate run, so entering again can overlap an earlier sequence.
 	/// </summary>
 	public virtual IEnumerator  OnTriggerEnter ( Collider other  ){
-		if((other).name == "yellowpictureSPAWN"){
+		if(other.name == "yellowpictureSPAWN"){
 			info.text = "LOOK DOWN! YES, AT YOUR FEET.";
 			info.color = Color.yellow;
 			// The message clears after 3 seconds, and then the cross object is destroyed.
@@ -92,7 +92,7 @@ public class HorrorEventController : MonoBehaviour {
 			info.color = Color.yellow;
 			Destroy (cross);   
 		}
-		if((other).name == "yellowautopsyon"){
+		if(other.name == "yellowautopsyon"){
 			info.text = "MOVE SLOW AND EXPLORE.";
 			info.color = Color.yellow;
 			yield return new WaitForSeconds (2);
@@ -102,7 +102,7 @@ public class HorrorEventController : MonoBehaviour {
 			yellowautopsyactive.transform.position = new Vector3(-31.97f,-3,37.97f);
 		}
 		// Each entry into the body mesh drains healthreduce once.
-		if((other).name == "deadbody MESH"){
+		if(other.name == "deadbody MESH"){
 			HealthEnemyJS.playerHealth = (int)(HealthEnemyJS.playerHealth - healthreduce);
 			GetComponent<AudioSource>().PlayOneShot(breathing, 2);
 			GetComponent<AudioSource>().PlayOneShot(heartbeat, 1);
@@ -112,7 +112,7 @@ public class HorrorEventController : MonoBehaviour {
 			HealthEnemyJS.playerHealth = 0;
 			deadmsg.transform.position = new Vector3(0,0,0);
 		}
-		if((other).name == "yellowautosy"){
+		if(other.name == "yellowautosy"){
 			info.text = "IT'S ALIVE!";
 			info.color = Color.yellow;
 			if (anim4 != null) anim4.SetBool("movebody", true);
@@ -135,7 +135,7 @@ public class HorrorEventController : MonoBehaviour {
 			Destroy(deadbody);
 			Destroy(anim4);
 		}
-		if((other).name == "yellowvootspawn1begin"){
+		if(other.name == "yellowvootspawn1begin"){
 			info.text = "SOMETHING TERRIBLE HAPPENED!";
 			yield return new WaitForSeconds (2);
 			info.text = string.Empty;
@@ -147,7 +147,7 @@ public class HorrorEventController : MonoBehaviour {
 			note2.SetActive (true);
 			gameobj1.SetActive (false);
 		}
-		if((other).name == "yellowdoor3open"){
+		if(other.name == "yellowdoor3open"){
 			info.text = "YOU NEED TO GO IN";
 			info.color = Color.yellow;
 			GetComponent<AudioSource>().PlayOneShot(ralrania4,1);
@@ -166,7 +166,7 @@ public class HorrorEventController : MonoBehaviour {
 		}
 		// The looping clip is set twice, and the second Play with heartbeat replaces breathing, so
 		// only heartbeat loops. The one-shots layer on top of it.
-		if((other).name == "yellowvootspawn1"){
+		if(other.name == "yellowvootspawn1"){
 			timer1.SetActive (true);
 			info.text = "YOU HAVE ONLY          SECONDS TO GET OUT!";
 			info.color = Color.yellow;
@@ -185,7 +185,7 @@ public class HorrorEventController : MonoBehaviour {
 			anim1.SetBool("standstill", true);
 			// The angle is scaled by a single frame's deltaTime, so the turn size depends on the
 			// frame rate at the moment of entry.
-			vootspawn1.transform.Rotate(new Vector3(0,-3000,0) * (Time.deltaTime));
+			vootspawn1.transform.Rotate(new Vector3(0,-3000,0) * Time.deltaTime);
 			vootspawn1.transform.position = new Vector3(-24.04f,0.4f,54.83f);
 			GetComponent<AudioSource>().PlayOneShot(ralrania5,9);
 			// Six seconds after entry the creature vanishes in a particle burst. One second later
@@ -204,7 +204,7 @@ public class HorrorEventController : MonoBehaviour {
 		}
 		// Ends the timed escape by removing the countdown objects and stopping the looping
 		// heartbeat after the message clears.
-		if((other).name == "yellowvutkiller"){
+		if(other.name == "yellowvutkiller"){
 			yellowfootstep.transform.position =new Vector3(-23.42f,0.32f,44.5f);
 			timer1.SetActive(false);  
 			Destroy(timer1);
@@ -222,10 +222,10 @@ public class HorrorEventController : MonoBehaviour {
 			phonecolusion2.SetActive (true);
 			phonetrigger2.SetActive (false);
 		}
-		if((other).name == "yellowfootsteptrigger"){
+		if(other.name == "yellowfootsteptrigger"){
 			info.text = "WATCH OUT!";
 			info.color = Color.yellow;
-			vootspawn1.transform.Rotate(new Vector3(0,8000,0) * (Time.deltaTime));
+			vootspawn1.transform.Rotate(new Vector3(0,8000,0) * Time.deltaTime);
 			vootspawn1.transform.position = new Vector3(-23.39f,0.28f,42);
 			anim1.SetBool("goaway", true);
 			anim1.SetBool("lookat", false);
@@ -263,27 +263,27 @@ public class HorrorEventController : MonoBehaviour {
 	/// them.
 	/// </summary>
 	public virtual IEnumerator  OnTriggerExit ( Collider other  ){
-		if((other).name == "yellowpictureSPAWN"){
+		if(other.name == "yellowpictureSPAWN"){
 			Destroy (yellowPICSspawn);
 		}
-		if((other).name == "yellowautopsyon"){
+		if(other.name == "yellowautopsyon"){
 			yellowautopsyactive.transform.position = new Vector3(-31.97f,-3,37.97f);
 		}
-		if((other).name == "yellowautosy"){
+		if(other.name == "yellowautosy"){
 			info.text = string.Empty;
 			if (anim4 != null) anim4.SetBool("staticbody", true);
 			yellowautopsy.transform.position = new Vector3(-27.09f,-3,51.48f);
 		}
-		if((other).name == "yellowdoor3open"){
+		if(other.name == "yellowdoor3open"){
 			vootspawn1.transform.position = new Vector3(-25.9f, -30,51.55f);
 		}
-		if((other).name == "yellowvutkiller"){
+		if(other.name == "yellowvutkiller"){
 			yellowvutkil.transform.position = new Vector3(-28.72f,-3,46.93f);
 			GetComponent<AudioSource>().loop = false;
 			GetComponent<AudioSource>().clip = heartbeat;
 			GetComponent<AudioSource>().Stop();
 		}
-		if((other).name == "yellowfootsteptrigger"){
+		if(other.name == "yellowfootsteptrigger"){
 			info.text = "FOOTSTEPS!";
 			info.color = Color.yellow;
 			yield return new WaitForSeconds (2);

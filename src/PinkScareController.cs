@@ -79,7 +79,7 @@ public class PinkScareController : MonoBehaviour {
 		if (anim2 == null) anim2 = GetComponent ("Animator")as Animator;
 		if (anim3 == null) anim3 = GetComponent ("Animator")as Animator;
 		jumpscare.SetActive (true);
-		(GetComponent(typeof(HealthKill))as HealthKill).enabled = false;
+		GetComponent<HealthKill>().enabled = false;
 		
 		Destroy(gameobj1);
 		gameobj2.transform.position = new Vector3(-22.79f, - 3, 41.78f);

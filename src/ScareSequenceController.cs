@@ -246,16 +246,16 @@ public class ScareSequenceController : MonoBehaviour
 	/// Leaving a trigger drops an earlier one below the floor so it cannot run again.
 	/// </summary>
 	public void OnTriggerExit(Collider other){
-	 if((other.name == "greencolliderENVcgange") ){
+	 if(other.name == "greencolliderENVcgange"){
 	Greencollider1.transform.position = new Vector3(-31.42f,-3,31.74f);
 	 
 	 }
-if((other.name == "greencolliderblooddrip") ){
+if(other.name == "greencolliderblooddrip"){
 		Greencollider2.transform.position = new Vector3(-31.86f,-3,38);
 
 }
 
-if((other.name == "greencollideChuthulu")){
+if(other.name == "greencollideChuthulu"){
 Greencollider5.transform.position = new Vector3(-32.06f,-30,45.64f);
 }
 	

@@ -27,7 +27,7 @@ public class StopwatchTimer : MonoBehaviour {
 		int  TimeM = (int)(sec%60);
 		int  TimeS = (int)(sec*100%100);
 		textTime = string.Format("{0:00}:{1:00}:{2:00}",TimeH,TimeM,TimeS);
-		((GUIText)GetComponent(typeof(GUIText))).text = textTime;
+		GetComponent<GUIText>().text = textTime;
 	}
 	/// <summary>
 	/// buttonText names the action the next press takes, so it reads Stop while the timer is

@@ -24,11 +24,11 @@ public class typewritter : MonoBehaviour {
 	/// error. Each entry into vutcollider replays the growl.
 	/// </summary>
 	public virtual void  OnTriggerEnter ( Collider other  ){
-		if((other).name == "Typecollider"){
+		if(other.name == "Typecollider"){
 			inputtext.text ="What have I Done!";
 			Ontext.color = Color.red ;
 		}
-		if((other).name =="vutcollider"){
+		if(other.name =="vutcollider"){
 			anim1.SetBool ("shadowmove", true);
 			GetComponent<AudioSource>().PlayOneShot(vootgrowl23,1);
 		}

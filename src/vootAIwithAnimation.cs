@@ -51,12 +51,12 @@ public class vootAIwithAnimation : MonoBehaviour {
 				GetComponent<AudioSource>().PlayOneShot(vut2,0.5f);
 				GetComponent<AudioSource>().PlayOneShot(ralrania877, 1);
 			}
-			myTransform.position += myTransform.forward * (movespeed1) * Time.deltaTime;
+			myTransform.position += myTransform.forward * movespeed1 * Time.deltaTime;
 		}
 		if(!(Vector3.Distance (transform.position, target.transform.position) >= 7.5f)){
 			anim1.SetBool("slothjump", true);
 			if (lastDistance >= 7.5f) GetComponent<AudioSource>().PlayOneShot(vut3,1);
-			myTransform.position += myTransform.forward * (movespeed2) * Time.deltaTime;
+			myTransform.position += myTransform.forward * movespeed2 * Time.deltaTime;
 		}
 		lastDistance = Vector3.Distance (transform.position, target.transform.position);
 	}
