@@ -29,7 +29,7 @@ public class TargetFollower : MonoBehaviour {
 	/// </summary>
 	public virtual void  Update (){
 		myTransform.rotation = Quaternion.Slerp (myTransform.rotation, Quaternion.LookRotation (target.position - myTransform.position),rotationSpeed* Time.deltaTime);
-		if(!(Vector3.Distance (transform.position, target.transform.position) >= 12)){ //if the player is closer than this distance it will follow
+		if(Vector3.Distance (transform.position, target.transform.position) < 12){ //if the player is closer than this distance it will follow
 			myTransform.position += myTransform.forward * moveSpeed* Time.deltaTime;
 		}
 	}

@@ -22,7 +22,7 @@ public class timerCountdown : MonoBehaviour {
 	/// </summary>
 	public virtual void  Update (){
 		timer -= Time.deltaTime;
-		if(!(timer > 0)){
+		if(timer <= 0){
 			timer = 0;
 			HealthEnemyJS.playerHealth = (int)(HealthEnemyJS.playerHealth - healthreduce);
 		}

@@ -23,7 +23,7 @@ public class timerCountdownIntro : MonoBehaviour {
 	/// </summary>
 	public virtual void  Update (){
 		timer -= Time.deltaTime;
-		if(!(timer > 0)){
+		if(timer <= 0){
 			timer = 0;
 			load.text = "LOADING";
 			load.color = Color.white ;

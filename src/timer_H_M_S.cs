@@ -22,10 +22,10 @@ public class timer_H_M_S : MonoBehaviour {
 		}
 		// Shows remaining time as minutes and seconds, and seconds under 10 get a leading zero, so
 		// 65.4 shows "1 : 05". At zero the timer restarts from its starting value.
-		if(!(timer <= 0)){
+		if(timer > 0){
 			string MIN = ((int)(timer / 60)).ToString();
 			string SEC = ((int)timer).ToString();
-			if(!(timer - int.Parse(MIN)*60 < 10)){
+			if(timer - int.Parse(MIN)*60 >= 10){
 				SEC = ((int)(timer - int.Parse(MIN)*60)).ToString();
 			}
 			else {

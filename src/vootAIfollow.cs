@@ -24,7 +24,7 @@ public class vootAIfollow : MonoBehaviour {
 	/// within distance of the player (0.5 units by default).
 	/// </summary>
 	public virtual void  Update (){
-		if(!(Vector3.Distance (transform.position, target.transform.position) >= distance)){ //if the player is closer than this distance it will follow
+		if(Vector3.Distance (transform.position, target.transform.position) < distance){ //if the player is closer than this distance it will follow
 			myTransform.position += myTransform.forward * moveSpeed* Time.deltaTime;
 		}
 	}

@@ -41,11 +41,11 @@ public class vootAIwithAnimation : MonoBehaviour {
 	public virtual void  Update (){
 		myTransform.rotation = Quaternion.Slerp (myTransform.rotation, Quaternion.LookRotation (target.position - myTransform.position),rotationSpeed* Time.deltaTime);
 		// Each range's one-shot clips start once, on the frame the player comes within it.
-		if(!(Vector3.Distance (transform.position, target.transform.position) >= distance)){ //if the player is closer than this distance it will follow
+		if(Vector3.Distance (transform.position, target.transform.position) < distance){ //if the player is closer than this distance it will follow
 			if (lastDistance >= distance) GetComponent<AudioSource>().PlayOneShot(vut1,0.3f);
 			myTransform.position += myTransform.forward * moveSpeed* Time.deltaTime;
 		}
-		if(!(Vector3.Distance (transform.position, target.transform.position) >= 8)){
+		if(Vector3.Distance (transform.position, target.transform.position) < 8){
 			anim1.SetBool("slothlook", true);
 			if (lastDistance >= 8){
 				GetComponent<AudioSource>().PlayOneShot(vut2,0.5f);
@@ -53,7 +53,7 @@ public class vootAIwithAnimation : MonoBehaviour {
 			}
 			myTransform.position += myTransform.forward * movespeed1 * Time.deltaTime;
 		}
-		if(!(Vector3.Distance (transform.position, target.transform.position) >= 7.5f)){
+		if(Vector3.Distance (transform.position, target.transform.position) < 7.5f){
 			anim1.SetBool("slothjump", true);
 			if (lastDistance >= 7.5f) GetComponent<AudioSource>().PlayOneShot(vut3,1);
 			myTransform.position += myTransform.forward * movespeed2 * Time.deltaTime;
