@@ -16,8 +16,7 @@ public class ProximityFollower : MonoBehaviour {
 		myTransform	 = transform;
 	}
 	public virtual void  Start (){
-		GameObject	go  =  GameObject.FindWithTag("player");
-		target = go.transform;
+		target = GameObject.FindWithTag("player").transform;
 	}
 	/// <summary>
 	/// Same follow logic as TargetFollower with a 5 unit range. The integer speeds mean tuning goes

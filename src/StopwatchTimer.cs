@@ -22,11 +22,10 @@ public class StopwatchTimer : MonoBehaviour {
 	/// 01:15:25.
 	/// </summary>
 	public virtual void  OnGUI (){
-		float sec = time;
-		int  TimeH = (int)(sec/60);
-		int  TimeM = (int)(sec%60);
-		int  TimeS = (int)(sec*100%100);
-		textTime = string.Format("{0:00}:{1:00}:{2:00}",TimeH,TimeM,TimeS);
+		int  minutes = (int)(time/60);
+		int  seconds = (int)(time%60);
+		int  hundredths = (int)(time*100%100);
+		textTime = string.Format("{0:00}:{1:00}:{2:00}",minutes,seconds,hundredths);
 		GetComponent<GUIText>().text = textTime;
 	}
 	/// <summary>

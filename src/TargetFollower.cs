@@ -20,8 +20,7 @@ public class TargetFollower : MonoBehaviour {
 	/// An object tagged "player" must exist when Start runs.
 	/// </summary>
 	public virtual void  Start (){
-		GameObject	go  =  GameObject.FindWithTag("player");
-		target = go.transform;
+		target = GameObject.FindWithTag("player").transform;
 	}
 	/// <summary>
 	/// Turns toward the player at a rate set by rotationSpeed. It only advances while within 12

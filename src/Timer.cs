@@ -45,7 +45,7 @@ public class Timer : MonoBehaviour
 	 public void OnGUI () {
 	 GUI.color = Color.yellow;
 		 // The "0" format rounds, so 0.4 seconds left shows as 0.
-		 GUI.Box(new Rect(10,10,100,20), "" + timer.ToString("0"));
+		 GUI.Box(new Rect(10,10,100,20), timer.ToString("0"));
 		
 	 }
 }

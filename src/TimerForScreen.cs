@@ -36,7 +36,7 @@ public class TimerForScreen : MonoBehaviour
 	 public void OnGUI () {
 	    GUI.color = Color.yellow;
 		 // The box is drawn at pixel (1000,1000) and can only be seen on screens bigger than that.
-		 GUI.Box(new Rect(1000,1000,100,20), "" + timer.ToString("0"));
+		 GUI.Box(new Rect(1000,1000,100,20), timer.ToString("0"));
 		
 	 }
 }

@@ -33,6 +33,6 @@ public class timerCountdown : MonoBehaviour {
 		}
 	}
 	public virtual void  OnGUI (){
-		countdown.text = "" + timer.ToString("0") ;
+		countdown.text = timer.ToString("0") ;
 	}
 }

@@ -34,6 +34,6 @@ public class timerCountdownIntro : MonoBehaviour {
 		}
 	}
 	public virtual void  OnGUI (){
-		countdown.text = "" + timer.ToString("0") ;
+		countdown.text = timer.ToString("0") ;
 	}
 }

@@ -24,7 +24,7 @@ public class timer_H_M_S : MonoBehaviour {
 		// 65.4 shows "1 : 05". At zero the timer restarts from its starting value.
 		if(timer > 0){
 			string MIN = ((int)(timer / 60)).ToString();
-			string SEC = ((int)timer).ToString();
+			string SEC;
 			if(timer - int.Parse(MIN)*60 >= 10){
 				SEC = ((int)(timer - int.Parse(MIN)*60)).ToString();
 			}

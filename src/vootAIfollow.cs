@@ -16,8 +16,7 @@ public class vootAIfollow : MonoBehaviour {
 		myTransform	 = transform;
 	}
 	public virtual void  Start (){
-		GameObject	go  =  GameObject.FindWithTag("player");
-		target = go.transform;
+		target = GameObject.FindWithTag("player").transform;
 	}
 	/// <summary>
 	/// There is no turning here. It moves along whatever forward it already has, and only while

@@ -31,8 +31,7 @@ public class vootAIwithAnimation : MonoBehaviour {
 		myTransform	 = transform;
 	}
 	public virtual void  Start (){
-		GameObject	go  =  GameObject.FindWithTag("player");
-		target = go.transform;
+		target = GameObject.FindWithTag("player").transform;
 	}
 	/// <summary>
 	/// The three distance checks are independent, so the ranges stack: within 7.5 units all three

@@ -19,8 +19,7 @@ public class vootSPAWNcam : MonoBehaviour {
 		myTransform	 = transform;
 	}
 	public virtual void  Start (){
-		GameObject	go  =  GameObject.FindWithTag("player");
-		target = go.transform;
+		target = GameObject.FindWithTag("player").transform;
 	}
 	/// <summary>
 	/// Copies the player's rotation and position.

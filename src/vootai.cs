@@ -19,8 +19,7 @@ public class vootai : MonoBehaviour {
 		myTransform	 = transform;
 	}
 	public virtual void  Start (){
-		GameObject	go  =  GameObject.FindWithTag("player");
-		target = go.transform;
+		target = GameObject.FindWithTag("player").transform;
 	}
 	/// <summary>
 	/// Same logic as TargetFollower but with float tuning and an inspector range. With the 0.5
