@@ -90,10 +90,4 @@ public class AttackButton : MonoBehaviour {
 		Debug.Log ("Shild");
 	
 	}
-
-	/// <summary>
-	/// Empty; kept for the UnityScript port.
-	/// </summary>
-	public virtual void Main () {
-	}
 }

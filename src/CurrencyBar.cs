@@ -30,8 +30,4 @@ public virtual void Start ()
 				rect.offsetMax = new Vector2(barScale, rect.offsetMax.y);
 		
 	}
-	
-	public virtual void Main ()
-	{
-	}
 }

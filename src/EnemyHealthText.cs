@@ -17,8 +17,4 @@ public virtual void Start ()
 		// Rebuilt every frame, so it always shows the live static value.
 		txt.text =  ("Health: " + HealthPlayerJS.enemyHealth);            
 	}
-	
-	public virtual void Main ()
-	{
-	}
 }

@@ -127,8 +127,4 @@ public GameObject dust1; //RUN_DustEffect_2
 		}
 		
 		}
-
-	public virtual void Main ()
-	{
-	}
 }

@@ -95,8 +95,4 @@ public UnityEngine.Animation animation;
 		}
 		
 	}
-
-	public virtual void Main ()
-	{
-	}
 }

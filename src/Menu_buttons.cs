@@ -56,8 +56,4 @@ public class Menu_buttons : MonoBehaviour
 		PlayerPrefs.SetInt ("SCORE:", GoldpointLVL01.goldCount);
 		PlayerPrefs.SetInt ("HEALTH", HealthEnemyJS.playerHealth);
 	}
-
-	public virtual void Main ()
-	{
-	}
 }

@@ -24,8 +24,4 @@ public virtual void Start ()
 		rect.offsetMin =new Vector2(0, rect.offsetMin.y);                   
 		rect.offsetMax = new Vector2(barScale, rect.offsetMax.y);
 	}
-	
-	public virtual void Main ()
-	{
-	}
 }

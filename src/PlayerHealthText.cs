@@ -44,8 +44,4 @@ public GameObject Player;
 			
 		    }
 	}
-	
-	public virtual void Main ()
-	{
-	}
 }

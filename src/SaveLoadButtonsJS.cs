@@ -77,8 +77,4 @@ public class SaveLoadButtonsJS : MonoBehaviour
 		
 	}
 	
-
-	public virtual void Main ()
-	{
-	}
 }

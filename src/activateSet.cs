@@ -361,8 +361,4 @@ public class activateSet : MonoBehaviour
 			coffin.SetActive(false);
 		}
 	}
-
-	public virtual void Main()
-	{
-	}
 }

@@ -34,10 +34,4 @@ public class colorChanger : MonoBehaviour {
     }
 	
 	}
-	
-	public void Main () {
-		
-		
-	
-	}
 }

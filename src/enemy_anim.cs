@@ -167,8 +167,4 @@ AsyncOperation reload;
 				
 		}
 	}
-	
-	public virtual void Main ()
-	{
-	}
 }

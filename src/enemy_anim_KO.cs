@@ -84,8 +84,4 @@ float t = 13;
 			
 		}
 	}
-	
-	public virtual void Main ()
-	{
-	}
 }
