@@ -57,8 +57,7 @@ public Animation animation;
 public float duration = 0.4f; 
 
 /// <summary>
-/// Lower-case "start" is not Unity's Start, so it runs only if something calls it. When it runs, it
-/// points anim1 to anim4 at this object's Animator, replacing anything set in the Inspector.
+/// anim1 to anim4 keep their Inspector values; only an empty one is taken from this object.
 /// </summary>
 public void Start () {
         if (anim1 == null) anim1 = (Animator)this.GetComponent("Animator"); 

@@ -5,8 +5,7 @@ using UnityEngine;
 
 
 /// <summary>
-/// The class name differs from its file name, which Unity requires to match before the script can
-/// be added to an object.
+/// Start and Update are empty, so adding this script to an object does nothing yet.
 /// </summary>
 public class LoadLVL01  : MonoBehaviour{
 

@@ -220,7 +220,7 @@ public class ScareSequenceController : MonoBehaviour
 		if(other.name == "water"){
 		info.text = "TIP: when blood turn's red it's the call of cthulhu.";
 		info.color = Color.green;
-		// This raises the Cthulhu trigger from y -30, where the exit handler and start() park it,
+		// This raises the Cthulhu trigger from y -30, where the exit handler and Start park it,
 		// up to y 0.32.
 		Greencollider5.transform.position = new Vector3(-32.06f,0.32f,45.64f);
 		GetComponent<AudioSource>().PlayOneShot(bathroom,3);
